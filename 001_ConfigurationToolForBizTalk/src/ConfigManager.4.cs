@@ -6,7 +6,6 @@ using System.IO;
 using System.Management;
 using System.Windows.Forms;
 using System.Linq;
-using ExceptionMessaginPipeline;
 namespace ConfigurationToolForBizTalk {
     public partial class ConfigManager  : System.Windows.Forms.Form {
         

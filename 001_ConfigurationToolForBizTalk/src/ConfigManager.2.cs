@@ -244,10 +244,10 @@ namespace ConfigurationToolForBizTalk
 
             foreach (string ignoreList in IgnoreListFromConfig.Items)
             {
-                // KeyValueConfigurationCollection.Add on an existing key appends the value
+                // AppendSetting on an existing key appends the value
                 // comma-separated, so after the Remove above this loop rebuilds the setting as
                 // "a,b,c" from the list box contents in display order.
-                hostInstanceList.Settings.Add("Ignorable_HostInstance", ignoreList);
+                AppendSetting(hostInstanceList.Settings, "Ignorable_HostInstance", ignoreList);
             }
             configuration.Save(ConfigurationSaveMode.Modified);
         }
@@ -374,9 +374,9 @@ namespace ConfigurationToolForBizTalk
 
             foreach (string ignoreList in IgnoreListFromConfig.Items)
             {
-                // Same comma-joining behaviour of Add as in MoveRight_Click: each item extends the
+                // Same comma-joining behaviour of AppendSetting as in MoveRight_Click: each item extends the
                 // single Ignorable_HostInstance value, so three items give "a,b,c".
-                hostInstanceList.Settings.Add("Ignorable_HostInstance", ignoreList);
+                AppendSetting(hostInstanceList.Settings, "Ignorable_HostInstance", ignoreList);
             }
             configuration.Save(ConfigurationSaveMode.Modified);
 
@@ -587,9 +587,9 @@ namespace ConfigurationToolForBizTalk
 
             foreach (string ignoreList in IgnoredSndPort.Items)
             {
-                // Add on a key that already exists appends with a comma, so the whole
+                // AppendSetting on a key that already exists appends with a comma, so the whole
                 // IgnoredSndPort list is written as one comma-separated Ignorable_SendPorts value.
-                portList.Settings.Add("Ignorable_SendPorts", ignoreList);
+                AppendSetting(portList.Settings, "Ignorable_SendPorts", ignoreList);
             }
             configuration.Save(ConfigurationSaveMode.Modified);
         }
@@ -684,7 +684,7 @@ namespace ConfigurationToolForBizTalk
 
             foreach (string ignoreList in IgnoredSndPort.Items)
             {
-                portList.Settings.Add("Ignorable_SendPorts", ignoreList);
+                AppendSetting(portList.Settings, "Ignorable_SendPorts", ignoreList);
             }
             configuration.Save(ConfigurationSaveMode.Modified);
 
@@ -782,7 +782,7 @@ namespace ConfigurationToolForBizTalk
             {
                 // Each receive location is appended to the single Ignorable_ReceiveLocations
                 // value, comma-separated, after the Remove above cleared the old one.
-                portList.Settings.Add("Ignorable_ReceiveLocations", ignoreList);
+                AppendSetting(portList.Settings, "Ignorable_ReceiveLocations", ignoreList);
             }
             configuration.Save(ConfigurationSaveMode.Modified);
         }
@@ -888,7 +888,7 @@ namespace ConfigurationToolForBizTalk
 
             foreach (string ignoreList in AlreadyIgnoredRcvLoc.Items)
             {
-                portList.Settings.Add("Ignorable_ReceiveLocations", ignoreList);
+                AppendSetting(portList.Settings, "Ignorable_ReceiveLocations", ignoreList);
             }
             configuration.Save(ConfigurationSaveMode.Modified);
 

@@ -197,7 +197,7 @@ namespace ConfigurationToolForBizTalk
                 foreach (string item in ToBeAddedOrch.Items)
                 {
                     // Add all of them to the 'AppSettings'
-                    configApp.Settings.Add("ResumableMessages_OrchestrationName", item);
+                    AppendSetting(configApp.Settings, "ResumableMessages_OrchestrationName", item);
                 }
             }
 
@@ -205,7 +205,7 @@ namespace ConfigurationToolForBizTalk
             {
                 // Typed text is appended as it is. A comma in it becomes a separator, so it is
                 // saved as several entries.
-                configApp.Settings.Add("ResumableMessages_OrchestrationName", OrchNametxtbox.Text);
+                AppendSetting(configApp.Settings, "ResumableMessages_OrchestrationName", OrchNametxtbox.Text);
             }
 
             // Save the changes to the external config file
@@ -454,7 +454,7 @@ namespace ConfigurationToolForBizTalk
                 foreach (string item in ToBeAddedOrchURL.Items)
                 {
                     // Add all of them to the 'AppSettings'
-                    configApp.Settings.Add("ResumableMessages_SendPort", item);
+                    AppendSetting(configApp.Settings, "ResumableMessages_SendPort", item);
                 }
             }
 
@@ -462,7 +462,7 @@ namespace ConfigurationToolForBizTalk
             {
                 // A comma in the typed text splits it into separate entries when the value is read
                 // back.
-                configApp.Settings.Add("ResumableMessages_SendPort", sndPortName.Text);
+                AppendSetting(configApp.Settings, "ResumableMessages_SendPort", sndPortName.Text);
             }
 
             // Save the changes to the external config file
@@ -653,7 +653,7 @@ namespace ConfigurationToolForBizTalk
             {
                 // A description that contains commas is stored as several entries, because the
                 // value is split on ',' when read.
-                configApp.Settings.Add("ResumableMessages_ErrorDescription", errDescInput.Text);
+                AppendSetting(configApp.Settings, "ResumableMessages_ErrorDescription", errDescInput.Text);
             }
 
             // Save the changes to the external config file
@@ -853,13 +853,13 @@ namespace ConfigurationToolForBizTalk
                 foreach (string item in ToBeTerminateOrch.Items)
                 {
                     // Add all of them to the 'AppSettings'
-                    configApp.Settings.Add("TerminateMessages_OrchestrationName", item);
+                    AppendSetting(configApp.Settings, "TerminateMessages_OrchestrationName", item);
                 }
             }
 
             if (!string.IsNullOrEmpty(textBox_OrchNameToTerminate.Text))
             {
-                configApp.Settings.Add("TerminateMessages_OrchestrationName", textBox_OrchNameToTerminate.Text);
+                AppendSetting(configApp.Settings, "TerminateMessages_OrchestrationName", textBox_OrchNameToTerminate.Text);
             }
 
             // Save the changes to the external config file
@@ -1075,13 +1075,13 @@ namespace ConfigurationToolForBizTalk
                 foreach (string item in TobeAdded_SndTerm.Items)
                 {
                     // Add all of them to the 'AppSettings'
-                    configApp.Settings.Add("TerminateMessages_SendPort", item);
+                    AppendSetting(configApp.Settings, "TerminateMessages_SendPort", item);
                 }
             }
 
             if (!string.IsNullOrEmpty(sndPortTextbox.Text))
             {
-                configApp.Settings.Add("TerminateMessages_SendPort", sndPortTextbox.Text);
+                AppendSetting(configApp.Settings, "TerminateMessages_SendPort", sndPortTextbox.Text);
             }
 
             // Save the changes to the external config file
@@ -1272,7 +1272,7 @@ namespace ConfigurationToolForBizTalk
             // reread.
             if (!string.IsNullOrEmpty(textBox3.Text))
             {
-                configApp.Settings.Add("TerminateMessages_ErrorDescription", textBox3.Text);
+                AppendSetting(configApp.Settings, "TerminateMessages_ErrorDescription", textBox3.Text);
             }
 
             // Save the changes to the external config file

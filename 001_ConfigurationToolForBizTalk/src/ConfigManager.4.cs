@@ -107,7 +107,7 @@ namespace ConfigurationToolForBizTalk {
                 // Adding under a key that already exists appends the new value to the old one with
                 // a comma, so this loop builds one comma-separated value, for example "A" then "B"
                 // gives "A,B".
-                app.Settings.Add("Ignorable_Orchestrations", item);
+                AppendSetting(app.Settings, "Ignorable_Orchestrations", item);
             }
 
             config.Save(ConfigurationSaveMode.Modified);
@@ -133,7 +133,7 @@ namespace ConfigurationToolForBizTalk {
 
             foreach (string item in IgnoredOrchList.Items)
             {
-                app.Settings.Add("Ignorable_Orchestrations", item);
+                AppendSetting(app.Settings, "Ignorable_Orchestrations", item);
             }
 
             config.Save(ConfigurationSaveMode.Modified);

@@ -576,6 +576,19 @@ namespace ConfigurationToolForBizTalk
         }
 
         /// <summary>
+        /// Adds the key when it is absent, otherwise appends ","+value to its value, as
+        /// KeyValueConfigurationCollection.Add does on the .NET Framework. Mono's Add replaces the
+        /// value instead, so the saves that build a list item by item call this on both runtimes.
+        /// </summary>
+        private static void AppendSetting(KeyValueConfigurationCollection settings, string key, string value)
+        {
+            if (settings[key] == null)
+                settings.Add(key, value);
+            else
+                settings[key].Value += "," + value;
+        }
+
+        /// <summary>
         /// Helper Function which Handles the Mail Tab
         /// </summary>
         /// <param name="sender"></param>

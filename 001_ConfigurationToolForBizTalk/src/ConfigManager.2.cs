@@ -223,11 +223,10 @@ namespace ConfigurationToolForBizTalk
 
         private void MoveRight_Click(object sender, System.EventArgs e)
         {
-            // The message only informs; the move and save below still run, and with nothing
-            // selected the setting is rewritten unchanged.
             if (hostList.SelectedItems.Count == 0)
             {
                 MessageBox.Show("Please select items to move");
+                return;
             }
             MoveListBoxItems(hostList, IgnoreListFromConfig);
             string exePath = ConfigurationManager.AppSettings["ToolConfigPath"].ToString();
@@ -569,11 +568,10 @@ namespace ConfigurationToolForBizTalk
 
         private void MoveToIgnoreSndPort_Click(object sender, System.EventArgs e)
         {
-            // The move and save still run when nothing is selected; the setting is then rewritten
-            // from the unchanged ignore list.
             if (sndPortList.SelectedItems.Count == 0)
             {
                 MessageBox.Show("Please select items to Move");
+                return;
             }
             MoveListBoxItems(sndPortList, IgnoredSndPort);
             string exePath = ConfigurationManager.AppSettings["ToolConfigPath"].ToString();
@@ -767,6 +765,7 @@ namespace ConfigurationToolForBizTalk
             if (rcvLocList.SelectedItems.Count == 0)
             {
                 MessageBox.Show("Please select items to Move");
+                return;
             }
             MoveListBoxItems(rcvLocList, AlreadyIgnoredRcvLoc);
             string exePath = ConfigurationManager.AppSettings["ToolConfigPath"].ToString();

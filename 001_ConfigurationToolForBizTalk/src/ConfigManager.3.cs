@@ -160,10 +160,10 @@ namespace ConfigurationToolForBizTalk
         /// </summary>
         private void saveOrchName_Click(object sender, System.EventArgs e)
         {
-            // The warning does not stop the handler. The file is still opened and saved.
             if (ToBeAddedOrch.SelectedItems.Count == 0 && string.IsNullOrEmpty(OrchNametxtbox.Text))
             {
                 System.Windows.Forms.MessageBox.Show("Please add items to save");
+                return;
             }
 
             // Get Config Path from App.Config of this tool
@@ -422,6 +422,7 @@ namespace ConfigurationToolForBizTalk
             if (ToBeAddedOrchURL.SelectedItems.Count == 0 && string.IsNullOrEmpty(sndPortName.Text))
             {
                 System.Windows.Forms.MessageBox.Show("Please add items to save");
+                return;
             }
 
             // Get Config Path from App.Config of this tool
@@ -623,6 +624,7 @@ namespace ConfigurationToolForBizTalk
             if (string.IsNullOrEmpty(errDescInput.Text))
             {
                 System.Windows.Forms.MessageBox.Show("Please Input the Error Description");
+                return;
             }
 
             // Get Config Path from App.Config of this tool
@@ -647,8 +649,6 @@ namespace ConfigurationToolForBizTalk
             System.Configuration.AppSettingsSection configApp =
                                         (System.Configuration.AppSettingsSection)configManager.AppSettings;
 
-            // When the text is empty, nothing is added but the file is still saved and the list is
-            // refreshed.
             if (!string.IsNullOrEmpty(errDescInput.Text))
             {
                 // A description that contains commas is stored as several entries, because the
@@ -822,6 +822,7 @@ namespace ConfigurationToolForBizTalk
             if (ToBeTerminateOrch.SelectedItems.Count == 0 && string.IsNullOrEmpty(textBox_OrchNameToTerminate.Text))
             {
                 System.Windows.Forms.MessageBox.Show("Please add items to save");
+                return;
             }
 
             // Get Config Path from App.Config of this tool
@@ -1044,6 +1045,7 @@ namespace ConfigurationToolForBizTalk
             if (TobeAdded_SndTerm.SelectedItems.Count == 0 && string.IsNullOrEmpty(sndPortTextbox.Text))
             {
                 System.Windows.Forms.MessageBox.Show("Please add items to save");
+                return;
             }
 
             // Get Config Path from App.Config of this tool
@@ -1244,6 +1246,7 @@ namespace ConfigurationToolForBizTalk
             if (string.IsNullOrEmpty(textBox3.Text))
             {
                 System.Windows.Forms.MessageBox.Show("Please Input the Error Description");
+                return;
             }
 
             // Get Config Path from App.Config of this tool
@@ -1268,8 +1271,6 @@ namespace ConfigurationToolForBizTalk
             System.Configuration.AppSettingsSection configApp =
                                         (System.Configuration.AppSettingsSection)configManager.AppSettings;
 
-            // When the text is empty, nothing is added, but the file is still saved and the list
-            // reread.
             if (!string.IsNullOrEmpty(textBox3.Text))
             {
                 AppendSetting(configApp.Settings, "TerminateMessages_ErrorDescription", textBox3.Text);

@@ -88,6 +88,7 @@ namespace ConfigurationToolForBizTalk {
             if (orchList.SelectedItems.Count == 0)
             {
                 MessageBox.Show("Please select items to Move");
+                return;
             }
             // The list boxes are updated first, so the saved setting reflects the moved items.
             MoveListBoxItems(orchList, IgnoredOrchList);

@@ -1,7 +1,10 @@
 namespace BizTalkTools.Tests
 {
+    using System;
+    using System.IO;
     using System.Linq;
     using System.Windows.Forms;
+    using System.Xml.Linq;
     using Xunit;
 
     /// <summary>
@@ -165,6 +168,34 @@ namespace BizTalkTools.Tests
                 work.RunBizTool();
                 foreach (string instance in acted.Split(' '))
                     Assert.True(work.Stored(instance) == null || work.Stored(instance, "ServiceStatus") == "2", instance);
+            }
+        }
+
+        /// <summary>
+        /// A save with nothing to save and an ignore with nothing selected only warn: BizTool's
+        /// settings file keeps every setting with its value, and BizTool still runs on it.
+        /// </summary>
+        [Fact]
+        public void WarningsLeaveEverySettingInTheFile()
+        {
+            using (Workspace work = new Workspace())
+            {
+                Func<string[]> settings = () => XDocument.Load(Path.Combine(work.Folder, "BizTool.exe.config"))
+                    .Descendants("appSettings").Elements("add").Select(a => (string)a.Attribute("key") + "=" + (string)a.Attribute("value")).ToArray();
+                string[] before = settings();
+                Assert.Equal(19, before.Length);
+                using (ToolWindow tool = new ToolWindow(work))
+                {
+                    tool.Select("tabPage5");
+                    tool.Select("tabPage8");
+                    tool.Click("saveErrDesc");
+                    Assert.Equal(before, settings());
+
+                    tool.Select("tabPage1");
+                    tool.Click("MoveRight");
+                    Assert.Equal(before, settings());
+                }
+                Assert.Contains("started successfully", work.RunBizTool());
             }
         }
 

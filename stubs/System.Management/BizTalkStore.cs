@@ -125,12 +125,19 @@ namespace System.Management
                 switch (instance.Name.LocalName + "." + methodName)
                 {
                     case "MSBTS_HostInstance.Start":
+                        // A disabled host instance cannot be started.
+                        if (Is(Property(instance, "IsDisabled"), "true"))
+                            throw new InvalidOperationException("The host instance is disabled: " + key);
                         instance.SetAttributeValue("ServiceState", "4");
                         break;
                     case "MSBTS_HostInstance.Stop":
                         instance.SetAttributeValue("ServiceState", "1");
                         break;
                     case "MSBTS_SendPort.Start":
+                        // A send port whose primary transport type is set empty has no transport to
+                        // start; one without the property is taken as configured.
+                        if (Property(instance, "PTTransportType") == "")
+                            throw new InvalidOperationException("The send port has no primary transport: " + key);
                         instance.SetAttributeValue("Status", "3");
                         break;
                     case "MSBTS_ReceiveLocation.Enable":

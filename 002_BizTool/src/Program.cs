@@ -114,12 +114,21 @@ namespace BizTool
             return text.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("'", "\\'");
         }
 
+        /// <summary>
+        /// The values at the positions where hostNames holds hostName, in their order: the part of
+        /// a parallel array that goes to that host's queue.
+        /// </summary>
+        private static string[] OnHost(string[] values, string[] hostNames, string hostName)
+        {
+            return values.Where((value, n) => hostNames[n] == hostName).ToArray();
+        }
+
         #region Resume Methods
         /// <summary>
         /// Resumes suspended resumable orchestration instances whose error text contains the given
-        /// value. All matching IDs go to one ResumeServiceInstancesByID call on the host queue of
-        /// the first instance returned, so the host must be the same for every match. Failures are
-        /// only written to the console, and Main carries on.
+        /// value. The matching IDs go to one ResumeServiceInstancesByID call on the queue of each
+        /// host that holds some of them. Failures are only written to the console, and Main
+        /// carries on.
         /// </summary>
         public static void ResumeSvcInstByOrchestrationErrDescName(string strOrchestrationErrDesc)
         {
@@ -132,27 +141,26 @@ namespace BizTool
 
                 ManagementObjectSearcher searcher = new ManagementObjectSearcher(new ManagementScope(ConfigurationManager.AppSettings["BizTalkServer"].ToString()), new WqlObjectQuery(strQuery));
 
-                // Get is called twice, once for the count and once to fill the arrays. If the
-                // result set changes between the two calls, the arrays can end up too short or
-                // partly null.
-                int count = searcher.Get().Count;
+                // One result set gives both the count and the instances, so the arrays fit it
+                // even when instances are suspended meanwhile.
+                ManagementObjectCollection instances = searcher.Get();
+                int count = instances.Count;
                 if (count > 0)
                 {
-                    string[] serviceClassIDs, serviceTypeIDs, arrInstanceIDs;
-                    string hostName, strInstanceIDs;
+                    string[] serviceClassIDs, serviceTypeIDs, arrInstanceIDs, hostNames;
+                    string strInstanceIDs;
                     int i;
 
                     arrInstanceIDs = new string[count];
                     serviceClassIDs = new string[count];
                     serviceTypeIDs = new string[count];
-                    hostName = String.Empty;
+                    hostNames = new string[count];
                     strInstanceIDs = String.Empty;
 
                     i = 0;
-                    foreach (ManagementObject inst in searcher.Get())
+                    foreach (ManagementObject inst in instances)
                     {
-                        if (hostName == String.Empty)
-                            hostName = inst["HostName"].ToString();
+                        hostNames[i] = inst["HostName"].ToString();
                         serviceClassIDs[i] = inst["ServiceClassId"].ToString();
                         serviceTypeIDs[i] = inst["ServiceTypeId"].ToString();
                         arrInstanceIDs[i] = inst["InstanceID"].ToString();
@@ -163,12 +171,15 @@ namespace BizTool
                     // BizTalkServer is the configured scope path, for example
                     // "\\\\srv\\root\\MicrosoftBizTalkServer". The class path is added to it to
                     // bind the host queue object directly.
-                    string strMgmtPath = string.Format(BizTalkServer + ":MSBTS_HostQueue.HostName=\"{0}\"", hostName);
-                    ManagementObject hostQueue = new ManagementObject(strMgmtPath);
-                    // The three arrays are parallel and in the same order. Position i in each
-                    // array describes the same instance.
-                    hostQueue.InvokeMethod("ResumeServiceInstancesByID",
-                        new object[] { serviceClassIDs, serviceTypeIDs, arrInstanceIDs, (uint)ResumeOptions.ResumeOnly });
+                    foreach (string hostName in hostNames.Distinct())
+                    {
+                        string strMgmtPath = string.Format(BizTalkServer + ":MSBTS_HostQueue.HostName=\"{0}\"", hostName);
+                        ManagementObject hostQueue = new ManagementObject(strMgmtPath);
+                        // The arrays are parallel and in the same order. Position i in each array
+                        // describes the same instance, and OnHost keeps the positions on this host.
+                        hostQueue.InvokeMethod("ResumeServiceInstancesByID",
+                            new object[] { OnHost(serviceClassIDs, hostNames, hostName), OnHost(serviceTypeIDs, hostNames, hostName), OnHost(arrInstanceIDs, hostNames, hostName), (uint)ResumeOptions.ResumeOnly });
+                    }
 
                     //Console message for successful resuming instances
                     System.Console.WriteLine(string.Format("Service instances with the following service instance IDs have been resumed:\n{0}",
@@ -197,24 +208,24 @@ namespace BizTool
 
                 ManagementObjectSearcher searcher = new ManagementObjectSearcher(new ManagementScope(ConfigurationManager.AppSettings["BizTalkServer"].ToString()), new WqlObjectQuery(strQuery));
 
-                int count = searcher.Get().Count;
+                ManagementObjectCollection instances = searcher.Get();
+                int count = instances.Count;
                 if (count > 0)
                 {
-                    string[] serviceClassIDs, serviceTypeIDs, arrInstanceIDs;
-                    string hostName, strInstanceIDs;
+                    string[] serviceClassIDs, serviceTypeIDs, arrInstanceIDs, hostNames;
+                    string strInstanceIDs;
                     int i;
 
                     arrInstanceIDs = new string[count];
                     serviceClassIDs = new string[count];
                     serviceTypeIDs = new string[count];
-                    hostName = String.Empty;
+                    hostNames = new string[count];
                     strInstanceIDs = String.Empty;
 
                     i = 0;
-                    foreach (ManagementObject inst in searcher.Get())
+                    foreach (ManagementObject inst in instances)
                     {
-                        if (hostName == String.Empty)
-                            hostName = inst["HostName"].ToString();
+                        hostNames[i] = inst["HostName"].ToString();
                         serviceClassIDs[i] = inst["ServiceClassId"].ToString();
                         serviceTypeIDs[i] = inst["ServiceTypeId"].ToString();
                         arrInstanceIDs[i] = inst["InstanceID"].ToString();
@@ -222,10 +233,13 @@ namespace BizTool
                         i++;
                     }
 
-                    string strMgmtPath = string.Format(BizTalkServer + ":MSBTS_HostQueue.HostName=\"{0}\"", hostName);
-                    ManagementObject hostQueue = new ManagementObject(strMgmtPath);
-                    hostQueue.InvokeMethod("ResumeServiceInstancesByID",
-                        new object[] { serviceClassIDs, serviceTypeIDs, arrInstanceIDs, (uint)ResumeOptions.ResumeOnly });
+                    foreach (string hostName in hostNames.Distinct())
+                    {
+                        string strMgmtPath = string.Format(BizTalkServer + ":MSBTS_HostQueue.HostName=\"{0}\"", hostName);
+                        ManagementObject hostQueue = new ManagementObject(strMgmtPath);
+                        hostQueue.InvokeMethod("ResumeServiceInstancesByID",
+                            new object[] { OnHost(serviceClassIDs, hostNames, hostName), OnHost(serviceTypeIDs, hostNames, hostName), OnHost(arrInstanceIDs, hostNames, hostName), (uint)ResumeOptions.ResumeOnly });
+                    }
 
                     //Console message for successful resuming instances
                     System.Console.WriteLine(string.Format("Service instances with the following service instance IDs have been resumed:\n{0}",
@@ -269,26 +283,26 @@ namespace BizTool
 
                         ManagementObjectSearcher svcInstances = new ManagementObjectSearcher(new ManagementScope(ConfigurationManager.AppSettings["BizTalkServer"].ToString()), new WqlObjectQuery(strSvcInstancesQuery));
 
-                        int svcInstancesCt = svcInstances.Get().Count;
+                        ManagementObjectCollection instances = svcInstances.Get();
+                        int svcInstancesCt = instances.Count;
                         if (svcInstancesCt > 0)
                         {
                             foundServiceInstance = true;
 
-                            string[] serviceClassIDs, serviceTypeIDs, arrInstanceIDs;
-                            string hostName, strInstanceIDs;
+                            string[] serviceClassIDs, serviceTypeIDs, arrInstanceIDs, hostNames;
+                            string strInstanceIDs;
                             int i;
 
                             arrInstanceIDs = new string[svcInstancesCt];
                             serviceClassIDs = new string[svcInstancesCt];
                             serviceTypeIDs = new string[svcInstancesCt];
-                            hostName = String.Empty;
+                            hostNames = new string[svcInstancesCt];
                             strInstanceIDs = String.Empty;
 
                             i = 0;
-                            foreach (ManagementObject svcInst in svcInstances.Get())
+                            foreach (ManagementObject svcInst in instances)
                             {
-                                if (hostName == String.Empty)
-                                    hostName = svcInst["HostName"].ToString();
+                                hostNames[i] = svcInst["HostName"].ToString();
                                 serviceClassIDs[i] = svcInst["ServiceClassId"].ToString();
                                 serviceTypeIDs[i] = svcInst["ServiceTypeId"].ToString();
                                 arrInstanceIDs[i] = svcInst["InstanceID"].ToString();
@@ -296,10 +310,13 @@ namespace BizTool
                                 i++;
                             }
 
-                            string strMgmtPath = string.Format(BizTalkServer + ":MSBTS_HostQueue.HostName=\"{0}\"", hostName);
-                            ManagementObject hostQueue = new ManagementObject(strMgmtPath);
-                            hostQueue.InvokeMethod("ResumeServiceInstancesByID",
-                                new object[] { serviceClassIDs, serviceTypeIDs, arrInstanceIDs, (uint)ResumeOptions.ResumeOnly });
+                            foreach (string hostName in hostNames.Distinct())
+                            {
+                                string strMgmtPath = string.Format(BizTalkServer + ":MSBTS_HostQueue.HostName=\"{0}\"", hostName);
+                                ManagementObject hostQueue = new ManagementObject(strMgmtPath);
+                                hostQueue.InvokeMethod("ResumeServiceInstancesByID",
+                                    new object[] { OnHost(serviceClassIDs, hostNames, hostName), OnHost(serviceTypeIDs, hostNames, hostName), OnHost(arrInstanceIDs, hostNames, hostName), (uint)ResumeOptions.ResumeOnly });
+                            }
 
                             //Console message for successful resuming instances
                             System.Console.WriteLine(string.Format("Service instances with the following service instance IDs have been resumed:\n{0}",
@@ -338,24 +355,24 @@ namespace BizTool
 
                 ManagementObjectSearcher searcher = new ManagementObjectSearcher(new ManagementScope(ConfigurationManager.AppSettings["BizTalkServer"].ToString()), new WqlObjectQuery(strQuery));
 
-                int count = searcher.Get().Count;
+                ManagementObjectCollection instances = searcher.Get();
+                int count = instances.Count;
                 if (count > 0)
                 {
-                    string[] serviceClassIDs, serviceTypeIDs, arrInstanceIDs;
-                    string hostName, strInstanceIDs;
+                    string[] serviceClassIDs, serviceTypeIDs, arrInstanceIDs, hostNames;
+                    string strInstanceIDs;
                     int i;
 
                     arrInstanceIDs = new string[count];
                     serviceClassIDs = new string[count];
                     serviceTypeIDs = new string[count];
-                    hostName = String.Empty;
+                    hostNames = new string[count];
                     strInstanceIDs = String.Empty;
 
                     i = 0;
-                    foreach (ManagementObject inst in searcher.Get())
+                    foreach (ManagementObject inst in instances)
                     {
-                        if (hostName == String.Empty)
-                            hostName = inst["HostName"].ToString();
+                        hostNames[i] = inst["HostName"].ToString();
                         serviceClassIDs[i] = inst["ServiceClassId"].ToString();
                         serviceTypeIDs[i] = inst["ServiceTypeId"].ToString();
                         arrInstanceIDs[i] = inst["InstanceID"].ToString();
@@ -363,10 +380,13 @@ namespace BizTool
                         i++;
                     }
 
-                    string strMgmtPath = string.Format(BizTalkServer + ":MSBTS_HostQueue.HostName=\"{0}\"", hostName);
-                    ManagementObject hostQueue = new ManagementObject(strMgmtPath);
-                    hostQueue.InvokeMethod("TerminateServiceInstancesByID",
-                        new object[] { serviceClassIDs, serviceTypeIDs, arrInstanceIDs });
+                    foreach (string hostName in hostNames.Distinct())
+                    {
+                        string strMgmtPath = string.Format(BizTalkServer + ":MSBTS_HostQueue.HostName=\"{0}\"", hostName);
+                        ManagementObject hostQueue = new ManagementObject(strMgmtPath);
+                        hostQueue.InvokeMethod("TerminateServiceInstancesByID",
+                            new object[] { OnHost(serviceClassIDs, hostNames, hostName), OnHost(serviceTypeIDs, hostNames, hostName), OnHost(arrInstanceIDs, hostNames, hostName) });
+                    }
 
                     //Console message for successful terminating instances
                     System.Console.WriteLine(string.Format("Service instances with the following service instance IDs have been terminated:\n{0}",
@@ -395,24 +415,24 @@ namespace BizTool
 
                 ManagementObjectSearcher searcher = new ManagementObjectSearcher(new ManagementScope(ConfigurationManager.AppSettings["BizTalkServer"].ToString()), new WqlObjectQuery(strQuery));
 
-                int count = searcher.Get().Count;
+                ManagementObjectCollection instances = searcher.Get();
+                int count = instances.Count;
                 if (count > 0)
                 {
-                    string[] serviceClassIDs, serviceTypeIDs, arrInstanceIDs;
-                    string hostName, strInstanceIDs;
+                    string[] serviceClassIDs, serviceTypeIDs, arrInstanceIDs, hostNames;
+                    string strInstanceIDs;
                     int i;
 
                     arrInstanceIDs = new string[count];
                     serviceClassIDs = new string[count];
                     serviceTypeIDs = new string[count];
-                    hostName = String.Empty;
+                    hostNames = new string[count];
                     strInstanceIDs = String.Empty;
 
                     i = 0;
-                    foreach (ManagementObject inst in searcher.Get())
+                    foreach (ManagementObject inst in instances)
                     {
-                        if (hostName == String.Empty)
-                            hostName = inst["HostName"].ToString();
+                        hostNames[i] = inst["HostName"].ToString();
                         serviceClassIDs[i] = inst["ServiceClassId"].ToString();
                         serviceTypeIDs[i] = inst["ServiceTypeId"].ToString();
                         arrInstanceIDs[i] = inst["InstanceID"].ToString();
@@ -420,10 +440,13 @@ namespace BizTool
                         i++;
                     }
 
-                    string strMgmtPath = string.Format(BizTalkServer + ":MSBTS_HostQueue.HostName=\"{0}\"", hostName);
-                    ManagementObject hostQueue = new ManagementObject(strMgmtPath);
-                    hostQueue.InvokeMethod("TerminateServiceInstancesByID",
-                        new object[] { serviceClassIDs, serviceTypeIDs, arrInstanceIDs });
+                    foreach (string hostName in hostNames.Distinct())
+                    {
+                        string strMgmtPath = string.Format(BizTalkServer + ":MSBTS_HostQueue.HostName=\"{0}\"", hostName);
+                        ManagementObject hostQueue = new ManagementObject(strMgmtPath);
+                        hostQueue.InvokeMethod("TerminateServiceInstancesByID",
+                            new object[] { OnHost(serviceClassIDs, hostNames, hostName), OnHost(serviceTypeIDs, hostNames, hostName), OnHost(arrInstanceIDs, hostNames, hostName) });
+                    }
 
                     //Console message for successful terminating instances
                     System.Console.WriteLine(string.Format("Service instances with the following service instance IDs have been terminated:\n{0}",
@@ -462,26 +485,26 @@ namespace BizTool
 
                         ManagementObjectSearcher svcInstances = new ManagementObjectSearcher(new ManagementScope(ConfigurationManager.AppSettings["BizTalkServer"].ToString()), new WqlObjectQuery(strSvcInstancesQuery));
 
-                        int svcInstancesCt = svcInstances.Get().Count;
+                        ManagementObjectCollection instances = svcInstances.Get();
+                        int svcInstancesCt = instances.Count;
                         if (svcInstancesCt > 0)
                         {
                             foundServiceInstance = true;
 
-                            string[] serviceClassIDs, serviceTypeIDs, arrInstanceIDs;
-                            string hostName, strInstanceIDs;
+                            string[] serviceClassIDs, serviceTypeIDs, arrInstanceIDs, hostNames;
+                            string strInstanceIDs;
                             int i;
 
                             arrInstanceIDs = new string[svcInstancesCt];
                             serviceClassIDs = new string[svcInstancesCt];
                             serviceTypeIDs = new string[svcInstancesCt];
-                            hostName = String.Empty;
+                            hostNames = new string[svcInstancesCt];
                             strInstanceIDs = String.Empty;
 
                             i = 0;
-                            foreach (ManagementObject svcInst in svcInstances.Get())
+                            foreach (ManagementObject svcInst in instances)
                             {
-                                if (hostName == String.Empty)
-                                    hostName = svcInst["HostName"].ToString();
+                                hostNames[i] = svcInst["HostName"].ToString();
                                 serviceClassIDs[i] = svcInst["ServiceClassId"].ToString();
                                 serviceTypeIDs[i] = svcInst["ServiceTypeId"].ToString();
                                 arrInstanceIDs[i] = svcInst["InstanceID"].ToString();
@@ -489,10 +512,13 @@ namespace BizTool
                                 i++;
                             }
 
-                            string strMgmtPath = string.Format(BizTalkServer + ":MSBTS_HostQueue.HostName=\"{0}\"", hostName);
-                            ManagementObject hostQueue = new ManagementObject(strMgmtPath);
-                            hostQueue.InvokeMethod("TerminateServiceInstancesByID",
-                                new object[] { serviceClassIDs, serviceTypeIDs, arrInstanceIDs });
+                            foreach (string hostName in hostNames.Distinct())
+                            {
+                                string strMgmtPath = string.Format(BizTalkServer + ":MSBTS_HostQueue.HostName=\"{0}\"", hostName);
+                                ManagementObject hostQueue = new ManagementObject(strMgmtPath);
+                                hostQueue.InvokeMethod("TerminateServiceInstancesByID",
+                                    new object[] { OnHost(serviceClassIDs, hostNames, hostName), OnHost(serviceTypeIDs, hostNames, hostName), OnHost(arrInstanceIDs, hostNames, hostName) });
+                            }
 
                             //Console message for successful terminating instances
                             System.Console.WriteLine(string.Format("Service instances with the following service instance IDs have been terminated:\n{0}",
@@ -563,8 +589,8 @@ namespace BizTool
         #region Start SendPorts
         /// <summary>
         /// Starts send ports that are not ignored and whose Status is 1 or 2, recording
-        /// "name,previous status" for the report. This method has no try/catch, so a WMI failure
-        /// here ends Main before the mail is sent.
+        /// "name,previous status" for the report. A port that fails to start is written to the
+        /// console and the next port is tried; the report shows the port as it still is.
         /// </summary>
         public static void StartSendPorts(Array data)
         {
@@ -585,17 +611,24 @@ namespace BizTool
                 }
                 if (Condition)
                 {
-                    if (SendPort["Status"].ToString() == "1")
+                    try
                     {
-                        SendPortStatus.Add(SendPort["Name"].ToString() + ",UnEnlisted");
-                        SendPort.InvokeMethod("Start", null);
+                        if (SendPort["Status"].ToString() == "1")
+                        {
+                            SendPortStatus.Add(SendPort["Name"].ToString() + ",UnEnlisted");
+                            SendPort.InvokeMethod("Start", null);
+                        }
+                        // Status is read from the object as it was enumerated, not refreshed, so a
+                        // port that was 1 is not also matched as 2 after Start.
+                        if (SendPort["Status"].ToString() == "2")
+                        {
+                            SendPortStatus.Add(SendPort["Name"].ToString() + ",Stopped");
+                            SendPort.InvokeMethod("Start", null);
+                        }
                     }
-                    // Status is read from the object as it was enumerated, not refreshed, so a
-                    // port that was 1 is not also matched as 2 after Start.
-                    if (SendPort["Status"].ToString() == "2")
+                    catch (Exception ex)
                     {
-                        SendPortStatus.Add(SendPort["Name"].ToString() + ",Stopped");
-                        SendPort.InvokeMethod("Start", null);
+                        System.Console.WriteLine("Failure while starting SendPort " + SendPort["Name"] + " - " + ex.Message);
                     }
                 }
 
@@ -649,7 +682,8 @@ namespace BizTool
         /// Starts orchestrations that are not ignored. Ignore entries are bare names that get each
         /// orchestration's AssemblyName plus "." put in front before comparing. Status 2 is
         /// enlisted before starting, because Start alone does not start an unenlisted
-        /// orchestration. Status 1 (Unbound) is never touched. There is no try/catch here.
+        /// orchestration. Status 1 (Unbound) is never touched. An orchestration that fails to
+        /// start is written to the console and the next one is tried.
         /// </summary>
         public static void StartOrchestrations(Array data)
         {
@@ -673,16 +707,23 @@ namespace BizTool
                 }
                 if (Condition)
                 {
-                    if (Orch["OrchestrationStatus"].ToString() == "2")
+                    try
                     {
-                        OrchestrationStatus.Add(Orch["Name"].ToString() + ",UnEnlisted");
-                        Orch.InvokeMethod("Enlist", null);
-                        Orch.InvokeMethod("Start", null);
+                        if (Orch["OrchestrationStatus"].ToString() == "2")
+                        {
+                            OrchestrationStatus.Add(Orch["Name"].ToString() + ",UnEnlisted");
+                            Orch.InvokeMethod("Enlist", null);
+                            Orch.InvokeMethod("Start", null);
+                        }
+                        if (Orch["OrchestrationStatus"].ToString() == "3")
+                        {
+                            OrchestrationStatus.Add(Orch["Name"].ToString() + ",Stopped");
+                            Orch.InvokeMethod("Start", null);
+                        }
                     }
-                    if (Orch["OrchestrationStatus"].ToString() == "3")
+                    catch (Exception ex)
                     {
-                        OrchestrationStatus.Add(Orch["Name"].ToString() + ",Stopped");
-                        Orch.InvokeMethod("Start", null);
+                        System.Console.WriteLine("Failure while starting Orchestration " + Orch["Name"] + " - " + ex.Message);
                     }
                 }
 
@@ -1134,21 +1175,24 @@ namespace BizTool
             }
             foreach (ManagementObject Result1 in searcher1.Get())
             {
-                if (StoreData(Result1["ServiceName"].ToString(), Result1["ErrorDescription"].ToString()))
+                // An instance with no error description gets the same placeholder text as in the
+                // non resumable table below.
+                string strValue1 = Convert.ToString(Result1["ErrorDescription"] ?? "Cannot Retrieve Error Description. Please check the admin Console for details.");
+                if (StoreData(Result1["ServiceName"].ToString(), strValue1))
                 {
                     sb.AppendLine("<tr><td style=\"width:30px\">");
                     sb.AppendLine(FailedCount1.ToString());
                     sb.AppendLine("</td><td style=\"width:200px\">");
                     sb.AppendLine(Result1["ServiceName"].ToString());
                     sb.AppendLine("</td><td style=\"width:600px\">");
-                    sb.AppendLine(Result1["ErrorDescription"].ToString());
+                    sb.AppendLine(strValue1);
                     sb.AppendLine("</td><td style=\"width:70px\">");
 
                     // Only the first line of the error text is used as the LIKE pattern, trimmed.
                     // Full descriptions can be multi line, and a line break inside the pattern
                     // would stop the group count from matching its own instances. Example:
                     // "Timeout\n   at X" becomes the pattern "%Timeout%".
-                    string StrError = Result1["ErrorDescription"].ToString();
+                    string StrError = strValue1;
                     string FinalStrError;
                     if (StrError.IndexOf("\n") != -1)
                         FinalStrError = StrError.Substring(0, StrError.IndexOf("\n")).Trim();
@@ -1182,6 +1226,7 @@ namespace BizTool
             // Clearing here lets the non resumable table list a failure even when the resumable
             // table already showed the same service and error text.
             StoreServiceName.Clear();
+            StoreErrorDescription.Clear();
 
             // Status 32 matches Suspended_NotResumable in the ServiceState enum.
             string strQuery = string.Format("SELECT * FROM MSBTS_ServiceInstance " +
@@ -1230,7 +1275,6 @@ namespace BizTool
                     // "UnKnown" so the table markup stays balanced if the count query throws.
                     try
                     {
-                        strValue = Result["ErrorDescription"].ToString();
                         string strQuery11 = string.Format("SELECT * FROM MSBTS_ServiceInstance " +
                         "where ServiceName = \"{0}\" AND ErrorDescription LIKE '%{1}%'", EscapeWql(Result["ServiceName"]), EscapeWql(FinalStrError));
                         ManagementObjectSearcher Searcher11 = new ManagementObjectSearcher(new ManagementScope(ConfigurationManager.AppSettings["BizTalkServer"].ToString()), new WqlObjectQuery(strQuery11));
@@ -1254,9 +1298,8 @@ namespace BizTool
 
             sb.AppendLine("</table><br /><div id=\"footer\">Copyright &copy; All Rights Reserved</div></body></html>");
             string html = sb.ToString();
-            // The HTML is encoded as ASCII, so any non ASCII character in names or error text
-            // becomes '?' in the attachment.
-            byte[] reportData = Encoding.ASCII.GetBytes(html);
+            // UTF-8 keeps every character of names and error text; the attachment names the charset.
+            byte[] reportData = Encoding.UTF8.GetBytes(html);
             return reportData;
         }
 
@@ -1312,7 +1355,7 @@ namespace BizTool
 
 
                 MemoryStream stream = new MemoryStream(data);
-                System.Net.Mime.ContentType cType = new System.Net.Mime.ContentType("text/html");
+                System.Net.Mime.ContentType cType = new System.Net.Mime.ContentType("text/html; charset=utf-8");
 
                 System.Net.Mail.Attachment html = new System.Net.Mail.Attachment(stream, cType);
                 msg.Attachments.Add(html);
@@ -1367,13 +1410,11 @@ namespace BizTool
         /// </summary>
         public static bool StoreData(string SvcName, string ErrDes)
         {
-            // Both checks look up their lists independently, so a pair counts as seen when the
-            // name appears with any description and the description appears with any name.
-            // Example: after ("A","x") and ("B","y") are stored, ("A","y") is treated as a
-            // duplicate and no row is written for it. The lists are never cleared between calls,
-            // so this state carries across the resumable table. It is cleared only between the two
-            // failed message sections.
-            if (StoreServiceName.Contains(SvcName) && StoreErrorDescription.Contains(ErrDes))
+            // The two lists are parallel: position i holds one stored pair. A pair counts as seen
+            // only when the name and the description stand at the same position, so after ("A","x")
+            // and ("B","y") are stored, ("A","y") still gets its row. The lists are cleared only
+            // between the two failed message sections.
+            if (Enumerable.Range(0, StoreServiceName.Count).Any(i => SvcName.Equals(StoreServiceName[i]) && ErrDes.Equals(StoreErrorDescription[i])))
             {
                 return false;
             }

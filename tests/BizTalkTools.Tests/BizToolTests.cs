@@ -30,6 +30,21 @@ namespace BizTalkTools.Tests
                 // The leading empty entry of the send port list is skipped, not looked up.
                 Assert.DoesNotContain("''", output);
             }
+
+            using (Workspace work = new Workspace())
+            {
+                // Each error text matches instances on two hosts; each host's queue gets its own.
+                work.Set("ResumableMessages_ErrorDescription", "Order",
+                    "TerminateMessages_ErrorDescription", "i");
+
+                work.RunBizTool();
+
+                foreach (string instance in new[] { "0001", "0002", "0003" })
+                    Assert.Equal("2", work.Stored(instance, "ServiceStatus"));
+                Assert.Equal("4", work.Stored("0004", "ServiceStatus"));
+                Assert.Null(work.Stored("0005"));
+                Assert.Null(work.Stored("0006"));
+            }
         }
 
         [Fact]
@@ -83,6 +98,22 @@ namespace BizTalkTools.Tests
                 Assert.Contains("Receive Locations were started successfully", output);
                 Assert.Contains("Orchestrations were started successfully", output);
             }
+
+            using (Workspace work = new Workspace())
+            {
+                // A send port that fails to start leaves the others, the orchestrations and the
+                // mail to go on.
+                work.Store("SP_Invoices_FTP", "PTTransportType", "");
+
+                string output = work.RunBizTool();
+
+                Assert.Contains("Failure while starting SendPort SP_Invoices_FTP", output);
+                Assert.Equal("2", work.Stored("SP_Invoices_FTP", "Status"));
+                Assert.Equal("3", work.Stored("SP_Archive_SQL", "Status"));
+                Assert.Equal("3", work.Stored("SP_Notify_SMTP", "Status"));
+                Assert.Equal("4", work.Stored("CreateInvoice", "OrchestrationStatus"));
+                Assert.Contains("Mail Sending Failed", output);
+            }
         }
 
         [Fact]
@@ -107,7 +138,7 @@ namespace BizTalkTools.Tests
                 // One row for the two instances that share a service and an error, with their count.
                 Assert.Contains("1 ProcessOrder The FILE adapter cannot write to the folder D:\\Out\\Orders. 2", report);
                 Assert.Contains("SP_Invoices_FTP Unable to connect to the remote server at FtpTransmitter.Send() at Messaging.Engine.Transmit() 1", report);
-                Assert.Contains("SP_Archive_SQL Cannot Retrieve Error Description. Please check the admin Console for details. UnKnown", report);
+                Assert.Contains("SP_Archive_SQL Cannot Retrieve Error Description. Please check the admin Console for details. 0", report);
                 Assert.DoesNotContain("RL_Orders_File", report);
                 Assert.DoesNotContain("BizTalkServerApplication", report);
 
@@ -119,6 +150,18 @@ namespace BizTalkTools.Tests
                 Assert.Contains("SP_Orders_File Started Started", report);
                 Assert.Contains("Acme.Orders.ProcessOrder Started Started", report);
                 Assert.Contains("BizTalkServerApplication Running Running", report);
+
+                // A resumable instance with no error description, and a service and an error text
+                // each seen before but not together, get rows of their own.
+                string[] sent = smtp.Messages();
+                work.Store("0002", "ErrorDescription", null);
+                work.Store("0004", "ServiceName", "ValidateOrder");
+                work.Store("0004", "ErrorDescription", "The FILE adapter cannot write to the folder D:\\Out\\Orders.");
+                Assert.Contains("Mail Sent Succesfully", work.RunBizTool());
+                report = Text(SmtpServer.Attachment(smtp.Messages().Except(sent).Single(), "BizTalkReport.html"));
+                Assert.Contains("1 ProcessOrder The FILE adapter cannot write to the folder D:\\Out\\Orders. 1", report);
+                Assert.Contains("2 ProcessOrder Cannot Retrieve Error Description. Please check the admin Console for details. 0", report);
+                Assert.Contains("4 ValidateOrder The FILE adapter cannot write to the folder D:\\Out\\Orders. 1", report);
             }
 
             using (Workspace work = new Workspace())

@@ -73,6 +73,16 @@ namespace BizTalkTools.Tests
         }
 
         /// <summary>
+        /// Sets a property of the stored instance named item, as Stored finds it; null takes it away.
+        /// </summary>
+        public void Store(string item, string property, string value)
+        {
+            XElement element = Stored(item);
+            element.SetAttributeValue(property, value);
+            element.Document.Save(StorePath);
+        }
+
+        /// <summary>
         /// Runs BizTool as a process in this folder, with no standard input, and returns its output.
         /// </summary>
         public string RunBizTool()

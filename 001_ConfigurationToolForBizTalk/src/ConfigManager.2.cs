@@ -145,7 +145,7 @@ namespace ConfigurationToolForBizTalk
                 string ToAddress = configuration.AppSettings.Settings["ToAddress"].Value;
                 string CCAddress = configuration.AppSettings.Settings["CCAddress"].Value;
                 string Subject = configuration.AppSettings.Settings["Subject"].Value;
-                string PassWord = configuration.AppSettings.Settings["PassWord"].Value;
+                string PassWord = UnprotectPassword(configuration.AppSettings.Settings["PassWord"].Value);
 
 
                 System.Net.Mail.SmtpClient smtpClient = new System.Net.Mail.SmtpClient(SMTPServer);

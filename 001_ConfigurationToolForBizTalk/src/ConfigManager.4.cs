@@ -286,8 +286,8 @@ namespace ConfigurationToolForBizTalk {
             app.Settings.Add("SMTPServer", smtp.Text);
             app.Settings.Add("PortNumber", port.Text);
             app.Settings.Add("FromAddress", frm.Text);
-            // The password is written to the file just as it was typed in the text box.
-            app.Settings.Add("PassWord", password.Text);
+            // The password is written to the file encrypted, never as it was typed.
+            app.Settings.Add("PassWord", ProtectPassword(password.Text));
             app.Settings.Add("ToAddress", to.Text);
             app.Settings.Add("CCAddress", cc.Text);
             app.Settings.Add("Subject", subj.Text);

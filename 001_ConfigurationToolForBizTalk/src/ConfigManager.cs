@@ -3,6 +3,8 @@ namespace ConfigurationToolForBizTalk
     using System;
     using System.Configuration;
     using System.Reflection;
+    using System.Security.Cryptography;
+    using System.Text;
     using System.Management;
     using System.Windows.Forms;
     using System.ComponentModel;
@@ -589,6 +591,34 @@ namespace ConfigurationToolForBizTalk
         }
 
         /// <summary>
+        /// The password as BizTool's settings file keeps it: encrypted with DPAPI for this machine,
+        /// so that BizTool reads it back under any account here, and Base64-encoded. An empty
+        /// password stays empty, which still means the logged-on user's credentials.
+        /// </summary>
+        private static string ProtectPassword(string password)
+        {
+            if (password.Length == 0)
+                return password;
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(password), null, DataProtectionScope.LocalMachine));
+        }
+
+        /// <summary>
+        /// The password that ProtectPassword stored. A value that is not such a one, typed into
+        /// the file by hand, is taken as the plain password.
+        /// </summary>
+        private static string UnprotectPassword(string stored)
+        {
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(stored), null, DataProtectionScope.LocalMachine));
+            }
+            catch (Exception)
+            {
+                return stored;
+            }
+        }
+
+        /// <summary>
         /// Helper Function which Handles the Mail Tab
         /// </summary>
         /// <param name="sender"></param>
@@ -623,12 +653,11 @@ namespace ConfigurationToolForBizTalk
                     string tempValue = exeConfig.AppSettings.Settings["FromAddress"].Value;
                     this.frm.Text = tempValue;
                 }
-                // The password is read from the config file as stored and placed into the text
-                // box.
+                // The password is decrypted from the config file and placed into the text box.
                 if (exeConfig.AppSettings.Settings["PassWord"].Value.Length > 0)
                 {
                     string tempValue = exeConfig.AppSettings.Settings["PassWord"].Value;
-                    this.password.Text = tempValue;
+                    this.password.Text = UnprotectPassword(tempValue);
                 }
                
                 if (exeConfig.AppSettings.Settings["ToAddress"].Value.Length > 0)

@@ -8,6 +8,7 @@ using System.Net.Mail;
 using System.Net;
 using System.Diagnostics;
 using System.IO;
+using System.Security.Cryptography;
 
 namespace BizTool
 {
@@ -1314,7 +1315,7 @@ namespace BizTool
                 string smtpServer = ConfigurationManager.AppSettings["SMTPServer"].ToString();
                 string port = ConfigurationManager.AppSettings["PortNumber"].ToString();
                 string fromAddress = ConfigurationManager.AppSettings["FromAddress"].ToString();
-                string password = ConfigurationManager.AppSettings["PassWord"].ToString();
+                string password = UnprotectPassword(ConfigurationManager.AppSettings["PassWord"].ToString());
                 string toAddress = ConfigurationManager.AppSettings["ToAddress"].ToString();
                 string ccAddress = ConfigurationManager.AppSettings["CCAddress"].ToString();
                 string sSubject = ConfigurationManager.AppSettings["Subject"].ToString();
@@ -1402,6 +1403,22 @@ namespace BizTool
         /// TypeInitializationException before Main runs.
         /// </summary>
         static string BizTalkServer = ConfigurationManager.AppSettings["BizTalkServer"].ToString();
+        /// <summary>
+        /// The mail password that the configuration tool stored encrypted with DPAPI for this
+        /// machine. A value that is not such a one, typed into the file by hand, is taken as the
+        /// plain password.
+        /// </summary>
+        private static string UnprotectPassword(string stored)
+        {
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(stored), null, DataProtectionScope.LocalMachine));
+            }
+            catch (Exception)
+            {
+                return stored;
+            }
+        }
         #region Check Distinct Serviceinstance
         /// <summary>
         /// Returns true the first time a service name and error description combination is offered

@@ -220,10 +220,16 @@ namespace BizTalkTools.Tests
                     tool.Type("password", "secret");
                     tool.Type("fullreport", "No");
                     tool.Click("button8");
-                    string[] boxes = { "smtp", "port", "frm", "password", "to", "cc", "subj", "fullreport" };
-                    string[] keys = { "SMTPServer", "PortNumber", "FromAddress", "PassWord", "ToAddress", "CCAddress", "Subject", "FullReport" };
+                    string[] boxes = { "smtp", "port", "frm", "to", "cc", "subj", "fullreport" };
+                    string[] keys = { "SMTPServer", "PortNumber", "FromAddress", "ToAddress", "CCAddress", "Subject", "FullReport" };
                     for (int i = 0; i < keys.Length; i++)
                         Assert.Equal(tool.Get<Control>(boxes[i]).Text, work.Get(keys[i]));
+                    // The password is kept encrypted, and the tab shows it again as typed.
+                    Assert.DoesNotContain("secret", work.Get("PassWord"));
+                    tool.Type("password", "");
+                    tool.Select("tabPage1");
+                    tool.Select("tabPage13");
+                    Assert.Equal("secret", tool.Get<TextBox>("password").Text);
 
                     tool.Click("button6");
                     string mail = smtp.Messages().Single();

@@ -474,27 +474,33 @@ namespace ConfigurationToolForBizTalk
                 foreach (ManagementObject myHostInstance in myObjectSearcher.Get())
                 {
                     // ServiceState "1" is treated as needing only Start; any other state gets Stop
-                    // then Start, so running instances are restarted.
-                    if (myHostInstance["ServiceState"].ToString() == "1")
+                    // then Start, so running instances are restarted. A failure is shown and the
+                    // next instance is restarted all the same.
+                    try
                     {
-                        myHostInstance.InvokeMethod("Start", null);
+                        if (myHostInstance["ServiceState"].ToString() == "1")
+                        {
+                            myHostInstance.InvokeMethod("Start", null);
 
+                        }
+                        else
+                        {
+                            myHostInstance.InvokeMethod("Stop", null);
+                            myHostInstance.InvokeMethod("Start", null);
+                        }
                     }
-                    else
+                    catch (Exception e1)
                     {
-                        myHostInstance.InvokeMethod("Stop", null);
-                        myHostInstance.InvokeMethod("Start", null);
+                        MessageBox.Show("Failure while starting HostInstance " + myHostInstance["HostName"] + " - " + e1.Message);
                     }
                 }
-                // Reached only if every Start and Stop call succeeded; a failure skips this and
-                // leaves the list selected.
+                // Reached unless the query itself failed.
                 restartHost.ClearSelected();
 
             }
             catch (Exception e1)
             {
-                Console.WriteLine("Failure while starting HostInstances - " + e1.Message);
-                Console.ReadLine();
+                MessageBox.Show("Failure while starting HostInstances - " + e1.Message);
             }
         }
 
@@ -523,15 +529,22 @@ namespace ConfigurationToolForBizTalk
                     {
                         if (myHostInstance["HostName"].ToString() == restartHostName)
                         {
-                            if (myHostInstance["ServiceState"].ToString() == "1")
+                            try
                             {
-                                myHostInstance.InvokeMethod("Start", null);
+                                if (myHostInstance["ServiceState"].ToString() == "1")
+                                {
+                                    myHostInstance.InvokeMethod("Start", null);
 
+                                }
+                                else
+                                {
+                                    myHostInstance.InvokeMethod("Stop", null);
+                                    myHostInstance.InvokeMethod("Start", null);
+                                }
                             }
-                            else
+                            catch (Exception e1)
                             {
-                                myHostInstance.InvokeMethod("Stop", null);
-                                myHostInstance.InvokeMethod("Start", null);
+                                MessageBox.Show("Failure while starting HostInstance " + restartHostName + " - " + e1.Message);
                             }
                         }
                     }
@@ -541,8 +554,7 @@ namespace ConfigurationToolForBizTalk
             }
             catch (Exception e1)
             {
-                Console.WriteLine("Failure while starting HostInstances - " + e1.Message);
-                Console.ReadLine();
+                MessageBox.Show("Failure while starting HostInstances - " + e1.Message);
             }
         }
 

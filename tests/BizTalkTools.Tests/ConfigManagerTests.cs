@@ -110,6 +110,22 @@ namespace BizTalkTools.Tests
                     Assert.Equal("4", work.Stored(host, "ServiceState"));
                 Assert.Equal("1", work.Stored("BizTalkServerIsolatedHost", "ServiceState"));
             }
+
+            using (Workspace work = new Workspace())
+            using (ToolWindow tool = new ToolWindow(work))
+            {
+                // A host instance that fails to start is shown, and the next one is started all the same.
+                work.Store("ProcessingHost", "IsDisabled", "true");
+                tool.Select("tabPage2");
+                Assert.Equal(1, tool.Click("allHostStart"));
+                Assert.Equal("4", work.Stored("TrackingHost", "ServiceState"));
+
+                work.Store("TrackingHost", "ServiceState", "1");
+                tool.Pick("restartHost", "ProcessingHost", "TrackingHost");
+                Assert.Equal(1, tool.Click("selHostStart"));
+                Assert.Equal("4", work.Stored("TrackingHost", "ServiceState"));
+                Assert.Equal("1", work.Stored("ProcessingHost", "ServiceState"));
+            }
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 namespace BizTalkTools.Tests
 {
     using System;
+    using System.Collections.Generic;
     using System.IO;
     using System.Linq;
     using System.Reflection;
@@ -59,21 +60,26 @@ namespace BizTalkTools.Tests
         }
 
         /// <summary>
-        /// Clicks the button; a message box that the click opens is closed.
+        /// Clicks the button; a message box that the click opens is closed. Returns how many were.
         /// </summary>
-        public void Click(string button)
+        public int Click(string button)
         {
+            HashSet<Form> closed = new HashSet<Form>();
             Timer closer = new Timer();
             closer.Interval = 200;
             closer.Tick += delegate
             {
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != form).ToArray())
+                {
                     box.Close();
+                    closed.Add(box);
+                }
             };
             closer.Start();
             Get<Button>(button).PerformClick();
             closer.Stop();
             Application.DoEvents();
+            return closed.Count;
         }
 
         public void Dispose()

@@ -210,6 +210,10 @@ namespace BizTalkTools.Tests
                     tool.Select("tabPage1");
                     tool.Click("MoveRight");
                     Assert.Equal(before, settings());
+
+                    tool.Select("orchConfig");
+                    tool.Click("AddSelectedOrch");
+                    Assert.Equal(before, settings());
                 }
                 Assert.Contains("started successfully", work.RunBizTool());
             }

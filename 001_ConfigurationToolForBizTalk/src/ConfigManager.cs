@@ -567,13 +567,15 @@ namespace ConfigurationToolForBizTalk
         /// <param name="destination"></param>
         private void MoveListBoxItems(ListBox source, ListBox destination)
         {
-            // Selected items are copied, never removed from the source. Repeated moves add
-            // duplicates to the destination, and with no selection nothing happens.
+            // Selected items are copied, never removed from the source, which keeps listing every
+            // item. An item the destination already holds is not added again, and with no
+            // selection nothing happens.
             ListBox.SelectedObjectCollection selectedItems = source.SelectedItems;
 
             foreach (object item in selectedItems)
             {
-                destination.Items.Add(item);
+                if (!destination.Items.Contains(item))
+                    destination.Items.Add(item);
             }
         }
 

@@ -9,8 +9,6 @@ using System.Linq;
 namespace ConfigurationToolForBizTalk {
     public partial class ConfigManager  : System.Windows.Forms.Form {
         
-        #region main component Here
-           
             //Removing Selected Errors From List
         private void button16_Click(object sender, EventArgs e)
         {
@@ -18,8 +16,8 @@ namespace ConfigurationToolForBizTalk {
             {
                 MessageBox.Show("Please select items to remove");
             }
-            ArrayList ar = new ArrayList();
-            ArrayList q1 = new ArrayList();
+            ArrayList toDrop = new ArrayList();
+            ArrayList selected = new ArrayList();
             // ToolConfigPath and ConfigFileName come from this tool's own config and locate the
             // external settings file that is being edited.
             string configpath = ConfigurationManager.AppSettings["ToolConfigPath"].ToString();
@@ -30,52 +28,51 @@ namespace ConfigurationToolForBizTalk {
             AppSettingsSection app = config.AppSettings;            
             // The setting is expected to exist in the mapped file, since Value is read from it
             // directly.
-            string err = config.AppSettings.Settings["TerminateMessages_ErrorDescription"].Value;
-            ArrayList arrayList2 = new ArrayList();
+            string stored = config.AppSettings.Settings["TerminateMessages_ErrorDescription"].Value;
+            ArrayList errDescriptions = new ArrayList();
             //Error List
-            string str1 = err;
-            arrayList2.AddRange(str1.Split(','));
+            errDescriptions.AddRange(stored.Split(','));
            
-            foreach (string stringVirtual in arrayList2)
+            foreach (string entry in errDescriptions)
             {
-                foreach (object l in listofErrDes.SelectedItems)
+                foreach (object item in listofErrDes.SelectedItems)
                 {
                    // Splitting a value with a leading, trailing or doubled comma yields empty
                    // strings, and they are dropped here. This happens only when at least one item
                    // is selected, because the check sits inside the loop over the selection.
-                   if (stringVirtual == "" || stringVirtual == null)
+                   if (entry == "" || entry == null)
                     {
-                        ar.Add(stringVirtual);
+                        toDrop.Add(entry);
                     }
-                   if (stringVirtual == l.ToString())
+                   if (entry == item.ToString())
                     {
-                        ar.Add(stringVirtual);
+                        toDrop.Add(entry);
                     }
                 }
             }
             // Removal happens after both loops because an ArrayList cannot be changed while it is
             // being enumerated. ArrayList.Remove drops only the first match, so a name that was
             // collected twice is also removed twice.
-            foreach (object s in ar)
-                arrayList2.Remove(s);
+            foreach (object s in toDrop)
+                errDescriptions.Remove(s);
             // Rejoins the remaining entries, for example "A,,B,C" with "B" selected becomes "A,C".
-            string de = string.Join(",", Array.ConvertAll(arrayList2.ToArray(), Convert.ToString));
+            string joined = string.Join(",", Array.ConvertAll(errDescriptions.ToArray(), Convert.ToString));
             // Remove then Add replaces the value outright, because Add on a key that still existed
             // would append to it.
             app.Settings.Remove("TerminateMessages_ErrorDescription");
-            app.Settings.Add("TerminateMessages_ErrorDescription", de);
+            app.Settings.Add("TerminateMessages_ErrorDescription", joined);
             // Modified mode writes only the changed settings back to the mapped file, not to this
             // tool's own config.
             config.Save(ConfigurationSaveMode.Modified);
             // The selection is copied first because removing from Items while enumerating
             // SelectedItems changes that collection during the loop.
-            foreach (object l in listofErrDes.SelectedItems)
+            foreach (object item in listofErrDes.SelectedItems)
             {
-                q1.Add(l);
+                selected.Add(item);
             }
-            foreach (object m in q1)
+            foreach (object item in selected)
             {
-                listofErrDes.Items.Remove(m);
+                listofErrDes.Items.Remove(item);
             }
                         
         }
@@ -151,48 +148,47 @@ namespace ConfigurationToolForBizTalk {
                 IgnoredOrchList.SetSelected(i, true);
            
            
-            ArrayList ar = new ArrayList();
-            ArrayList q1 = new ArrayList();
+            ArrayList toDrop = new ArrayList();
+            ArrayList selected = new ArrayList();
             string configpath = ConfigurationManager.AppSettings["ToolConfigPath"].ToString();
             string filepath = Path.Combine(configpath, ConfigurationManager.AppSettings["ConfigFileName"].ToString());
             ExeConfigurationFileMap fileMap2 = new ExeConfigurationFileMap();
             fileMap2.ExeConfigFilename = filepath;
             System.Configuration.Configuration config = ConfigurationManager.OpenMappedExeConfiguration(fileMap2, ConfigurationUserLevel.None);
             AppSettingsSection app = config.AppSettings;
-            string err = config.AppSettings.Settings["Ignorable_Orchestrations"].Value;
-            ArrayList arrayList2 = new ArrayList();
-            string str1 = err;
-            arrayList2.AddRange(str1.Split(','));
+            string ignored = config.AppSettings.Settings["Ignorable_Orchestrations"].Value;
+            ArrayList orchNames = new ArrayList();
+            orchNames.AddRange(ignored.Split(','));
             
-            foreach (string stringVirtual in arrayList2)
+            foreach (string name in orchNames)
             {
-                foreach (object l in IgnoredOrchList.SelectedItems)
+                foreach (object item in IgnoredOrchList.SelectedItems)
                 {
-                    if (stringVirtual == "" || stringVirtual == null)
+                    if (name == "" || name == null)
                     {
-                        ar.Add(stringVirtual);
+                        toDrop.Add(name);
                     }
-                    if (stringVirtual == l.ToString())
+                    if (name == item.ToString())
                     {
-                        ar.Add(stringVirtual);
+                        toDrop.Add(name);
                     }
                 }
             }
-            foreach (object s in ar)
-                arrayList2.Remove(s);
-            string de = string.Join(",", Array.ConvertAll(arrayList2.ToArray(), Convert.ToString));
+            foreach (object s in toDrop)
+                orchNames.Remove(s);
+            string joined = string.Join(",", Array.ConvertAll(orchNames.ToArray(), Convert.ToString));
             app.Settings.Remove("Ignorable_Orchestrations");
-            app.Settings.Add("Ignorable_Orchestrations", de);
+            app.Settings.Add("Ignorable_Orchestrations", joined);
             config.Save(ConfigurationSaveMode.Modified);
             // Collects the selection before removing, for the same reason as in the error list
             // handler.
-            foreach (object l in IgnoredOrchList.SelectedItems)
+            foreach (object item in IgnoredOrchList.SelectedItems)
             {
-                q1.Add(l);
+                selected.Add(item);
             }
-            foreach (object m in q1)
+            foreach (object item in selected)
             {
-                IgnoredOrchList.Items.Remove(m);
+                IgnoredOrchList.Items.Remove(item);
             }
                         
         }
@@ -246,7 +242,6 @@ namespace ConfigurationToolForBizTalk {
                 IgnoredOrchList.Items.Remove(item);
             }
         }
-        #endregion
 
 
         // Refresh the list page 

@@ -273,9 +273,9 @@ namespace ConfigurationToolForBizTalk
                 MessageBox.Show("Please select items to Remove");
             }
 
-            // IsSelectedIgnore collects the entries to drop from the stored list; ItemsToRemove
+            // EntriesToRemove collects the entries to drop from the stored list; ItemsToRemove
             // collects the list box items to drop afterwards.
-            ArrayList IsSelectedIgnore = new ArrayList();
+            ArrayList EntriesToRemove = new ArrayList();
             ArrayList ItemsToRemove = new ArrayList();
 
             string exePath = ConfigurationManager.AppSettings["ToolConfigPath"].ToString();
@@ -300,11 +300,11 @@ namespace ConfigurationToolForBizTalk
                     // removal so the rewritten value has no empty entries.
                     if (alreadyIgnoredEntries == "" || alreadyIgnoredEntries == null)
                     {
-                        IsSelectedIgnore.Add(alreadyIgnoredEntries);
+                        EntriesToRemove.Add(alreadyIgnoredEntries);
                     }
                     if (alreadyIgnoredEntries == item.ToString())
                     {
-                        IsSelectedIgnore.Add(alreadyIgnoredEntries);
+                        EntriesToRemove.Add(alreadyIgnoredEntries);
                     }
                 }
             }
@@ -312,16 +312,16 @@ namespace ConfigurationToolForBizTalk
             // ArrayList.Remove deletes only the first matching occurrence per call, so each queued
             // entry removes one copy; an entry queued once per selected item removes that many
             // copies.
-            foreach (var z in IsSelectedIgnore)
+            foreach (var entry in EntriesToRemove)
             {
-                AlreadyIgnoredList.Remove(z);
+                AlreadyIgnoredList.Remove(entry);
             }
             // Rejoins the remaining entries with commas; if nothing is left the setting is written
             // as an empty string rather than removed, so later reads of
             // Settings["Ignorable_HostInstance"].Value still find the key.
-            string applenew = (string.Join(",", System.Array.ConvertAll(AlreadyIgnoredList.ToArray(), System.Convert.ToString)));
+            string newValue = string.Join(",", System.Array.ConvertAll(AlreadyIgnoredList.ToArray(), System.Convert.ToString));
             ignoredList.Settings.Remove("Ignorable_HostInstance");
-            ignoredList.Settings.Add("Ignorable_HostInstance", applenew);
+            ignoredList.Settings.Add("Ignorable_HostInstance", newValue);
             // The file is saved before the list box is updated, so if Save throws the on-screen
             // list still matches what was selected.
             configuration.Save(ConfigurationSaveMode.Modified);
@@ -329,9 +329,9 @@ namespace ConfigurationToolForBizTalk
 
             // Selected items are copied into a separate list first because removing from Items
             // while enumerating SelectedItems changes the collection being iterated.
-            foreach (var itemZ in IgnoreListFromConfig.SelectedItems)
+            foreach (var item in IgnoreListFromConfig.SelectedItems)
             {
-                ItemsToRemove.Add(itemZ);
+                ItemsToRemove.Add(item);
             }
             foreach (var item in ItemsToRemove)
             {
@@ -396,7 +396,7 @@ namespace ConfigurationToolForBizTalk
                 IgnoreListFromConfig.SetSelected(i, true);
 
             }
-            ArrayList IsSelectedIgnore = new ArrayList();
+            ArrayList EntriesToRemove = new ArrayList();
             ArrayList ItemsToRemove = new ArrayList();
 
             string exePath = ConfigurationManager.AppSettings["ToolConfigPath"].ToString();
@@ -416,28 +416,28 @@ namespace ConfigurationToolForBizTalk
                 {
                     if (alreadyIgnoredEntries == "" || alreadyIgnoredEntries == null)
                     {
-                        IsSelectedIgnore.Add(alreadyIgnoredEntries);
+                        EntriesToRemove.Add(alreadyIgnoredEntries);
                     }
                     if (alreadyIgnoredEntries == item.ToString())
                     {
-                        IsSelectedIgnore.Add(alreadyIgnoredEntries);
+                        EntriesToRemove.Add(alreadyIgnoredEntries);
                     }
                 }
             }
 
-            foreach (var z in IsSelectedIgnore)
+            foreach (var entry in EntriesToRemove)
             {
-                AlreadyIgnoredList.Remove(z);
+                AlreadyIgnoredList.Remove(entry);
             }
-            string applenew = (string.Join(",", System.Array.ConvertAll(AlreadyIgnoredList.ToArray(), System.Convert.ToString)));
+            string newValue = string.Join(",", System.Array.ConvertAll(AlreadyIgnoredList.ToArray(), System.Convert.ToString));
             ignoredList.Settings.Remove("Ignorable_HostInstance");
-            ignoredList.Settings.Add("Ignorable_HostInstance", applenew);
+            ignoredList.Settings.Add("Ignorable_HostInstance", newValue);
             configuration.Save(ConfigurationSaveMode.Modified);
 
 
-            foreach (var itemZ in IgnoreListFromConfig.SelectedItems)
+            foreach (var item in IgnoreListFromConfig.SelectedItems)
             {
-                ItemsToRemove.Add(itemZ);
+                ItemsToRemove.Add(item);
             }
             foreach (var item in ItemsToRemove)
             {
@@ -463,13 +463,13 @@ namespace ConfigurationToolForBizTalk
 
             try
             {
-                EnumerationOptions query = new EnumerationOptions();
+                EnumerationOptions options = new EnumerationOptions();
                 // ReturnImmediately = false makes Get() finish the query before enumeration
                 // starts.
-                query.ReturnImmediately = false;
+                options.ReturnImmediately = false;
 
                 ManagementObjectSearcher myObjectSearcher = new ManagementObjectSearcher
-                    (ConfigurationManager.AppSettings["BizTalkServer"].ToString(), "Select * from MSBTS_HostInstance where HostType=1",query); 
+                    (ConfigurationManager.AppSettings["BizTalkServer"].ToString(), "Select * from MSBTS_HostInstance where HostType=1",options); 
 
                 foreach (ManagementObject myHostInstance in myObjectSearcher.Get())
                 {
@@ -516,11 +516,11 @@ namespace ConfigurationToolForBizTalk
 
             try
             {
-                EnumerationOptions query = new EnumerationOptions();
-                query.ReturnImmediately = false;
+                EnumerationOptions options = new EnumerationOptions();
+                options.ReturnImmediately = false;
 
                 ManagementObjectSearcher myObjectSearcher = new ManagementObjectSearcher
-                    (ConfigurationManager.AppSettings["BizTalkServer"].ToString(), "Select * from MSBTS_HostInstance where HostType=1",query); 
+                    (ConfigurationManager.AppSettings["BizTalkServer"].ToString(), "Select * from MSBTS_HostInstance where HostType=1",options); 
                 foreach (ManagementObject myHostInstance in myObjectSearcher.Get())
                 {
                     // A host instance is restarted when its HostName equals a selected entry, so
@@ -616,7 +616,7 @@ namespace ConfigurationToolForBizTalk
                 MessageBox.Show("Please select items to remove");
             }
 
-            ArrayList IsSelectedIgnore = new ArrayList();
+            ArrayList EntriesToRemove = new ArrayList();
             ArrayList ItemsToRemove = new ArrayList();
 
             string exePath = ConfigurationManager.AppSettings["ToolConfigPath"].ToString();
@@ -636,28 +636,28 @@ namespace ConfigurationToolForBizTalk
                 {
                     if (alreadyIgnoredEntries == "" || alreadyIgnoredEntries == null)
                     {
-                        IsSelectedIgnore.Add(alreadyIgnoredEntries);
+                        EntriesToRemove.Add(alreadyIgnoredEntries);
                     }
                     if (alreadyIgnoredEntries == item.ToString())
                     {
-                        IsSelectedIgnore.Add(alreadyIgnoredEntries);
+                        EntriesToRemove.Add(alreadyIgnoredEntries);
                     }
                 }
             }
 
-            foreach (var z in IsSelectedIgnore)
+            foreach (var entry in EntriesToRemove)
             {
-                AlreadyIgnoredList.Remove(z);
+                AlreadyIgnoredList.Remove(entry);
             }
-            string applenew = (string.Join(",", System.Array.ConvertAll(AlreadyIgnoredList.ToArray(), System.Convert.ToString)));
+            string newValue = string.Join(",", System.Array.ConvertAll(AlreadyIgnoredList.ToArray(), System.Convert.ToString));
             ignoredList.Settings.Remove("Ignorable_SendPorts");
-            ignoredList.Settings.Add("Ignorable_SendPorts", applenew);
+            ignoredList.Settings.Add("Ignorable_SendPorts", newValue);
             configuration.Save(ConfigurationSaveMode.Modified);
 
 
-            foreach (var itemZ in IgnoredSndPort.SelectedItems)
+            foreach (var item in IgnoredSndPort.SelectedItems)
             {
-                ItemsToRemove.Add(itemZ);
+                ItemsToRemove.Add(item);
             }
             foreach (var item in ItemsToRemove)
             {
@@ -713,7 +713,7 @@ namespace ConfigurationToolForBizTalk
                 IgnoredSndPort.SetSelected(i, true);
 
             }
-            ArrayList IsSelectedIgnore = new ArrayList();
+            ArrayList EntriesToRemove = new ArrayList();
             ArrayList ItemsToRemove = new ArrayList();
 
             string exePath = ConfigurationManager.AppSettings["ToolConfigPath"].ToString();
@@ -733,28 +733,28 @@ namespace ConfigurationToolForBizTalk
                 {
                     if (alreadyIgnoredEntries == "" || alreadyIgnoredEntries == null)
                     {
-                        IsSelectedIgnore.Add(alreadyIgnoredEntries);
+                        EntriesToRemove.Add(alreadyIgnoredEntries);
                     }
                     if (alreadyIgnoredEntries == item.ToString())
                     {
-                        IsSelectedIgnore.Add(alreadyIgnoredEntries);
+                        EntriesToRemove.Add(alreadyIgnoredEntries);
                     }
                 }
             }
 
-            foreach (var z in IsSelectedIgnore)
+            foreach (var entry in EntriesToRemove)
             {
-                AlreadyIgnoredList.Remove(z);
+                AlreadyIgnoredList.Remove(entry);
             }
-            string applenew = (string.Join(",", System.Array.ConvertAll(AlreadyIgnoredList.ToArray(), System.Convert.ToString)));
+            string newValue = string.Join(",", System.Array.ConvertAll(AlreadyIgnoredList.ToArray(), System.Convert.ToString));
             ignoredList.Settings.Remove("Ignorable_SendPorts");
-            ignoredList.Settings.Add("Ignorable_SendPorts", applenew);
+            ignoredList.Settings.Add("Ignorable_SendPorts", newValue);
             configuration.Save(ConfigurationSaveMode.Modified);
 
 
-            foreach (var itemZ in IgnoredSndPort.SelectedItems)
+            foreach (var item in IgnoredSndPort.SelectedItems)
             {
-                ItemsToRemove.Add(itemZ);
+                ItemsToRemove.Add(item);
             }
             foreach (var item in ItemsToRemove)
             {
@@ -828,7 +828,7 @@ namespace ConfigurationToolForBizTalk
                 MessageBox.Show("Please select items to remove");
             }
 
-            ArrayList IsSelectedIgnore = new ArrayList();
+            ArrayList EntriesToRemove = new ArrayList();
             ArrayList ItemsToRemove = new ArrayList();
 
             string exePath = ConfigurationManager.AppSettings["ToolConfigPath"].ToString();
@@ -848,28 +848,28 @@ namespace ConfigurationToolForBizTalk
                 {
                     if (alreadyIgnoredEntries == "" || alreadyIgnoredEntries == null)
                     {
-                        IsSelectedIgnore.Add(alreadyIgnoredEntries);
+                        EntriesToRemove.Add(alreadyIgnoredEntries);
                     }
                     if (alreadyIgnoredEntries == item.ToString())
                     {
-                        IsSelectedIgnore.Add(alreadyIgnoredEntries);
+                        EntriesToRemove.Add(alreadyIgnoredEntries);
                     }
                 }
             }
 
-            foreach (var z in IsSelectedIgnore)
+            foreach (var entry in EntriesToRemove)
             {
-                AlreadyIgnoredList.Remove(z);
+                AlreadyIgnoredList.Remove(entry);
             }
-            string applenew = (string.Join(",", System.Array.ConvertAll(AlreadyIgnoredList.ToArray(), System.Convert.ToString)));
+            string newValue = string.Join(",", System.Array.ConvertAll(AlreadyIgnoredList.ToArray(), System.Convert.ToString));
             ignoredList.Settings.Remove("Ignorable_ReceiveLocations");
-            ignoredList.Settings.Add("Ignorable_ReceiveLocations", applenew);
+            ignoredList.Settings.Add("Ignorable_ReceiveLocations", newValue);
             configuration.Save(ConfigurationSaveMode.Modified);
 
 
-            foreach (var itemZ in AlreadyIgnoredRcvLoc.SelectedItems)
+            foreach (var item in AlreadyIgnoredRcvLoc.SelectedItems)
             {
-                ItemsToRemove.Add(itemZ);
+                ItemsToRemove.Add(item);
             }
             foreach (var item in ItemsToRemove)
             {

@@ -19,7 +19,7 @@ namespace ConfigurationToolForBizTalk
             }
 
             // Variable to store the config values to be removed
-            System.Collections.ArrayList GetSelectedItem = new System.Collections.ArrayList();
+            System.Collections.ArrayList EntriesToRemove = new System.Collections.ArrayList();
 
             // Variable to store the tobe removed items in Box
             System.Collections.ArrayList RemovedItems = new System.Collections.ArrayList();
@@ -48,7 +48,7 @@ namespace ConfigurationToolForBizTalk
             // Changes made through configApp are written by config.Save below. Both refer to the
             // appSettings section of the same opened file.
             System.Configuration.AppSettingsSection configApp =
-                                                (System.Configuration.AppSettingsSection)config.AppSettings;
+                                                config.AppSettings;
 
             // Get the key 'Ignorable_ReceiveLocations' in the Configfile
             string CurrentRcvLoc = config.AppSettings.Settings
@@ -72,14 +72,14 @@ namespace ConfigurationToolForBizTalk
                     // every repeated Remove below to find an empty occurrence.
                     if (str == "" || str == null)
                     {
-                        GetSelectedItem.Add(str);
+                        EntriesToRemove.Add(str);
                     }
 
                     // The comparison is exact and case-sensitive. A value that differs only in
                     // spaces or case around a comma stays in the file.
                     if (str == item.ToString())
                     {
-                        GetSelectedItem.Add(str);
+                        EntriesToRemove.Add(str);
                     }
                 }
             }
@@ -87,7 +87,7 @@ namespace ConfigurationToolForBizTalk
             // ArrayList.Remove drops only the first equal element per call. Each collected copy
             // therefore removes one occurrence, and duplicated values are removed as often as they
             // were matched.
-            foreach (object item in GetSelectedItem)
+            foreach (object item in EntriesToRemove)
             {
                 // Removing a value that is no longer present is ignored, so extra collected copies
                 // do no harm.
@@ -181,12 +181,12 @@ namespace ConfigurationToolForBizTalk
             fileMap.ExeConfigFilename = biztalkconfigFile;
 
             // Get the Configuration from this ExeconfigurationFileMap Object
-            System.Configuration.Configuration configManager =
+            System.Configuration.Configuration config =
                 System.Configuration.ConfigurationManager.OpenMappedExeConfiguration
                     (fileMap, System.Configuration.ConfigurationUserLevel.None);
             
             System.Configuration.AppSettingsSection configApp =
-                                        (System.Configuration.AppSettingsSection)configManager.AppSettings;
+                                        config.AppSettings;
 
 
             // A selection in ToBeAddedOrch only acts as a trigger. Every item in the box is added,
@@ -209,7 +209,7 @@ namespace ConfigurationToolForBizTalk
             }
 
             // Save the changes to the external config file
-            configManager.Save(System.Configuration.ConfigurationSaveMode.Modified);
+            config.Save(System.Configuration.ConfigurationSaveMode.Modified);
 
             // Clear 'AlreadyAddedOrchName' Box before getting the current config
             AlreadyAddedOrchName.Items.Clear();
@@ -219,7 +219,7 @@ namespace ConfigurationToolForBizTalk
             int i = 0;
 
             // Get the updated Value
-            string newKeyValueOrch = configManager.AppSettings.Settings["ResumableMessages_OrchestrationName"].Value;
+            string newKeyValueOrch = config.AppSettings.Settings["ResumableMessages_OrchestrationName"].Value;
 
             // Leading, doubled or trailing commas produce empty pieces. For example, ",A,,B" gives
             // "", "A", "", "B".
@@ -279,7 +279,7 @@ namespace ConfigurationToolForBizTalk
             }
 
             // Variable to store the config values to be removed
-            System.Collections.ArrayList GetSelectedItem = new System.Collections.ArrayList();
+            System.Collections.ArrayList EntriesToRemove = new System.Collections.ArrayList();
 
             // Variable to store the tobe removed items in Box
             System.Collections.ArrayList RemovedItems = new System.Collections.ArrayList();
@@ -304,17 +304,17 @@ namespace ConfigurationToolForBizTalk
                                         (fileMap, System.Configuration.ConfigurationUserLevel.None);
 
             System.Configuration.AppSettingsSection configApp =
-                                                (System.Configuration.AppSettingsSection)config.AppSettings;
+                                                config.AppSettings;
 
             // Get the key 'ResumableMessages_OrchestrationName' in the Configfile
-            string CurrentRcvLoc = config.AppSettings.Settings
+            string CurrentOrchNames = config.AppSettings.Settings
                                                 ["ResumableMessages_OrchestrationName"].Value;
             // The key must exist, or reading .Value throws. The same split, collect and remove
             // steps as the receive-location removal follow.
             System.Collections.ArrayList tobeArrayList = new System.Collections.ArrayList();
-            tobeArrayList.AddRange(CurrentRcvLoc.Split(','));
+            tobeArrayList.AddRange(CurrentOrchNames.Split(','));
 
-            // Matches are collected into GetSelectedItem and removed later, so the list being
+            // Matches are collected into EntriesToRemove and removed later, so the list being
             // enumerated is never modified during the loop.
             foreach (string str in tobeArrayList)
             {
@@ -324,20 +324,20 @@ namespace ConfigurationToolForBizTalk
                     // removed by the Remove calls below.
                     if (str == "" || str == null)
                     {
-                        GetSelectedItem.Add(str);
+                        EntriesToRemove.Add(str);
                     }
 
                     // The match is exact, case-sensitive and includes any spaces.
                     if (str == item.ToString())
                     {
-                        GetSelectedItem.Add(str);
+                        EntriesToRemove.Add(str);
                     }
                 }
             }
 
             // Each Remove call drops one occurrence, so a value listed twice needs two collected
             // copies to disappear entirely.
-            foreach (object item in GetSelectedItem)
+            foreach (object item in EntriesToRemove)
             {
                 tobeArrayList.Remove(item);
             }
@@ -440,12 +440,12 @@ namespace ConfigurationToolForBizTalk
             fileMap.ExeConfigFilename = biztalkconfigFile;
 
             // Get the Configuration from this ExeconfigurationFileMap Object
-            System.Configuration.Configuration configManager =
+            System.Configuration.Configuration config =
                 System.Configuration.ConfigurationManager.OpenMappedExeConfiguration
                     (fileMap, System.Configuration.ConfigurationUserLevel.None);
 
             System.Configuration.AppSettingsSection configApp =
-                                        (System.Configuration.AppSettingsSection)configManager.AppSettings;
+                                        config.AppSettings;
 
             // Nothing is taken from the list box unless at least one of its items is selected,
             // even if it holds items.
@@ -467,7 +467,7 @@ namespace ConfigurationToolForBizTalk
             }
 
             // Save the changes to the external config file
-            configManager.Save(System.Configuration.ConfigurationSaveMode.Modified);
+            config.Save(System.Configuration.ConfigurationSaveMode.Modified);
 
             // Clear 'AlreadyAddedURL' Box before getting the current config
             AlreadyAddedURL.Items.Clear();
@@ -475,7 +475,7 @@ namespace ConfigurationToolForBizTalk
             int i = 0;
 
             // Get the updated Value
-            string newKeyValueURL = configManager.AppSettings.Settings["ResumableMessages_SendPort"].Value;
+            string newKeyValueURL = config.AppSettings.Settings["ResumableMessages_SendPort"].Value;
 
             string[] x = newKeyValueURL.Split(',');
 
@@ -527,7 +527,7 @@ namespace ConfigurationToolForBizTalk
             }
 
             // Variable to store the config values to be removed
-            System.Collections.ArrayList GetSelectedItem = new System.Collections.ArrayList();
+            System.Collections.ArrayList EntriesToRemove = new System.Collections.ArrayList();
 
             // Variable to store the tobe removed items in Box
             System.Collections.ArrayList RemovedItems = new System.Collections.ArrayList();
@@ -552,14 +552,14 @@ namespace ConfigurationToolForBizTalk
                                         (fileMap, System.Configuration.ConfigurationUserLevel.None);
 
             System.Configuration.AppSettingsSection configApp =
-                                                (System.Configuration.AppSettingsSection)config.AppSettings;
+                                                config.AppSettings;
 
             // Get the key 'ResumableMessages_SendPort' in the Configfile
-            string CurrentRcvLoc = config.AppSettings.Settings
+            string CurrentSendPorts = config.AppSettings.Settings
                                                 ["ResumableMessages_SendPort"].Value;
             // The key must exist, or reading .Value throws.
             System.Collections.ArrayList tobeArrayList = new System.Collections.ArrayList();
-            tobeArrayList.AddRange(CurrentRcvLoc.Split(','));
+            tobeArrayList.AddRange(CurrentSendPorts.Split(','));
 
             foreach (string str in tobeArrayList)
             {
@@ -569,17 +569,17 @@ namespace ConfigurationToolForBizTalk
                     // selected item.
                     if (str == "" || str == null)
                     {
-                        GetSelectedItem.Add(str);
+                        EntriesToRemove.Add(str);
                     }
 
                     if (str == item.ToString())
                     {
-                        GetSelectedItem.Add(str);
+                        EntriesToRemove.Add(str);
                     }
                 }
             }
 
-            foreach (object item in GetSelectedItem)
+            foreach (object item in EntriesToRemove)
             {
                 tobeArrayList.Remove(item);
             }
@@ -642,12 +642,12 @@ namespace ConfigurationToolForBizTalk
             fileMap.ExeConfigFilename = biztalkconfigFile;
 
             // Get the Configuration from this ExeconfigurationFileMap Object
-            System.Configuration.Configuration configManager =
+            System.Configuration.Configuration config =
                 System.Configuration.ConfigurationManager.OpenMappedExeConfiguration
                     (fileMap, System.Configuration.ConfigurationUserLevel.None);
 
             System.Configuration.AppSettingsSection configApp =
-                                        (System.Configuration.AppSettingsSection)configManager.AppSettings;
+                                        config.AppSettings;
 
             if (!string.IsNullOrEmpty(errDescInput.Text))
             {
@@ -657,7 +657,7 @@ namespace ConfigurationToolForBizTalk
             }
 
             // Save the changes to the external config file
-            configManager.Save(System.Configuration.ConfigurationSaveMode.Modified);
+            config.Save(System.Configuration.ConfigurationSaveMode.Modified);
 
             // Clear 'AlreadySavedErrDes' Box before getting the current config
             AlreadySavedErrDes.Items.Clear();
@@ -665,24 +665,24 @@ namespace ConfigurationToolForBizTalk
             int i = 0;
 
             // If nothing was added and the key is absent, this read throws.
-            string newKeyValueURL = configManager.AppSettings.Settings["ResumableMessages_ErrorDescription"].Value;
+            string newKeyValueErrDesc = config.AppSettings.Settings["ResumableMessages_ErrorDescription"].Value;
 
-            string[] x = newKeyValueURL.Split(',');
+            string[] x = newKeyValueErrDesc.Split(',');
 
-            string[] valURL = new string[x.Length];
+            string[] valErrDesc = new string[x.Length];
 
             foreach (string inputString in x)
             {
                 if (inputString.Length > 0)
                 {
-                    valURL[i] = inputString;
+                    valErrDesc[i] = inputString;
                     i = i + 1;
                 }
             }
 
             System.Collections.Generic.List<string> newValue = new System.Collections.Generic.List<string>();
 
-            foreach (string s in valURL)
+            foreach (string s in valErrDesc)
             {
                 if (!string.IsNullOrEmpty(s))
                 {
@@ -715,7 +715,7 @@ namespace ConfigurationToolForBizTalk
             }
 
             // Variable to store the config values to be removed
-            System.Collections.ArrayList GetSelectedItem = new System.Collections.ArrayList();
+            System.Collections.ArrayList EntriesToRemove = new System.Collections.ArrayList();
 
             // Variable to store the tobe removed items in Box
             System.Collections.ArrayList RemovedItems = new System.Collections.ArrayList();
@@ -740,14 +740,14 @@ namespace ConfigurationToolForBizTalk
                                         (fileMap, System.Configuration.ConfigurationUserLevel.None);
 
             System.Configuration.AppSettingsSection configApp =
-                                                (System.Configuration.AppSettingsSection)config.AppSettings;
+                                                config.AppSettings;
 
             // Get the key 'ResumableMessages_ErrorDescription' in the Configfile
-            string CurrentRcvLoc = config.AppSettings.Settings
+            string CurrentErrDesc = config.AppSettings.Settings
                                                 ["ResumableMessages_ErrorDescription"].Value;
             // The key must exist before this read.
             System.Collections.ArrayList tobeArrayList = new System.Collections.ArrayList();
-            tobeArrayList.AddRange(CurrentRcvLoc.Split(','));
+            tobeArrayList.AddRange(CurrentErrDesc.Split(','));
 
             foreach (string str in tobeArrayList)
             {
@@ -755,17 +755,17 @@ namespace ConfigurationToolForBizTalk
                 {
                     if (str == "" || str == null)
                     {
-                        GetSelectedItem.Add(str);
+                        EntriesToRemove.Add(str);
                     }
 
                     if (str == item.ToString())
                     {
-                        GetSelectedItem.Add(str);
+                        EntriesToRemove.Add(str);
                     }
                 }
             }
 
-            foreach (object item in GetSelectedItem)
+            foreach (object item in EntriesToRemove)
             {
                 tobeArrayList.Remove(item);
             }
@@ -840,12 +840,12 @@ namespace ConfigurationToolForBizTalk
             fileMap.ExeConfigFilename = biztalkconfigFile;
 
             // Get the Configuration from this ExeconfigurationFileMap Object
-            System.Configuration.Configuration configManager =
+            System.Configuration.Configuration config =
                 System.Configuration.ConfigurationManager.OpenMappedExeConfiguration
                     (fileMap, System.Configuration.ConfigurationUserLevel.None);
 
             System.Configuration.AppSettingsSection configApp =
-                                        (System.Configuration.AppSettingsSection)configManager.AppSettings;
+                                        config.AppSettings;
 
             // If any item is selected, every staged item is saved, not only the selected ones.
             if (ToBeTerminateOrch.SelectedItems.Count != 0)
@@ -864,7 +864,7 @@ namespace ConfigurationToolForBizTalk
             }
 
             // Save the changes to the external config file
-            configManager.Save(System.Configuration.ConfigurationSaveMode.Modified);
+            config.Save(System.Configuration.ConfigurationSaveMode.Modified);
 
             // Clear 'AlreadyTerminateOrch' Box before getting the current config
             AlreadyTerminateOrch.Items.Clear();
@@ -872,7 +872,7 @@ namespace ConfigurationToolForBizTalk
             int i = 0;
 
             // Get the updated Value
-            string newKeyValueOrch = configManager.AppSettings.Settings["TerminateMessages_OrchestrationName"].Value;
+            string newKeyValueOrch = config.AppSettings.Settings["TerminateMessages_OrchestrationName"].Value;
 
             string[] x = newKeyValueOrch.Split(',');
 
@@ -924,7 +924,7 @@ namespace ConfigurationToolForBizTalk
             }
 
             // Variable to store the config values to be removed
-            System.Collections.ArrayList GetSelectedItem = new System.Collections.ArrayList();
+            System.Collections.ArrayList EntriesToRemove = new System.Collections.ArrayList();
 
             // Variable to store the tobe removed items in Box
             System.Collections.ArrayList RemovedItems = new System.Collections.ArrayList();
@@ -949,14 +949,14 @@ namespace ConfigurationToolForBizTalk
                                         (fileMap, System.Configuration.ConfigurationUserLevel.None);
 
             System.Configuration.AppSettingsSection configApp =
-                                                (System.Configuration.AppSettingsSection)config.AppSettings;
+                                                config.AppSettings;
 
             // Get the key 'TerminateMessages_OrchestrationName' in the Configfile
-            string CurrentRcvLoc = config.AppSettings.Settings
+            string CurrentOrchNames = config.AppSettings.Settings
                                                 ["TerminateMessages_OrchestrationName"].Value;
             // The key must exist, or reading .Value throws.
             System.Collections.ArrayList tobeArrayList = new System.Collections.ArrayList();
-            tobeArrayList.AddRange(CurrentRcvLoc.Split(','));
+            tobeArrayList.AddRange(CurrentOrchNames.Split(','));
 
             foreach (string str in tobeArrayList)
             {
@@ -965,17 +965,17 @@ namespace ConfigurationToolForBizTalk
                     // Collects empty pieces once per selected item, so that they are removed.
                     if (str == "" || str == null)
                     {
-                        GetSelectedItem.Add(str);
+                        EntriesToRemove.Add(str);
                     }
 
                     if (str == item.ToString())
                     {
-                        GetSelectedItem.Add(str);
+                        EntriesToRemove.Add(str);
                     }
                 }
             }
 
-            foreach (object item in GetSelectedItem)
+            foreach (object item in EntriesToRemove)
             {
                 tobeArrayList.Remove(item);
             }
@@ -1063,12 +1063,12 @@ namespace ConfigurationToolForBizTalk
             fileMap.ExeConfigFilename = biztalkconfigFile;
 
             // Get the Configuration from this ExeconfigurationFileMap Object
-            System.Configuration.Configuration configManager =
+            System.Configuration.Configuration config =
                 System.Configuration.ConfigurationManager.OpenMappedExeConfiguration
                     (fileMap, System.Configuration.ConfigurationUserLevel.None);
 
             System.Configuration.AppSettingsSection configApp =
-                                        (System.Configuration.AppSettingsSection)configManager.AppSettings;
+                                        config.AppSettings;
 
             // A selection triggers the save of every staged item.
             if (TobeAdded_SndTerm.SelectedItems.Count != 0)
@@ -1087,7 +1087,7 @@ namespace ConfigurationToolForBizTalk
             }
 
             // Save the changes to the external config file
-            configManager.Save(System.Configuration.ConfigurationSaveMode.Modified);
+            config.Save(System.Configuration.ConfigurationSaveMode.Modified);
 
             // Clear 'ListedSndPorts' Box before getting the current config
             ListedSndPorts.Items.Clear();
@@ -1095,7 +1095,7 @@ namespace ConfigurationToolForBizTalk
             int i = 0;
 
             // Get the updated Value
-            string newKeyValueTermPort = configManager.AppSettings.Settings["TerminateMessages_SendPort"].Value;
+            string newKeyValueTermPort = config.AppSettings.Settings["TerminateMessages_SendPort"].Value;
 
             string[] x = newKeyValueTermPort.Split(',');
 
@@ -1148,7 +1148,7 @@ namespace ConfigurationToolForBizTalk
             }
 
             // Variable to store the config values to be removed
-            System.Collections.ArrayList GetSelectedItem = new System.Collections.ArrayList();
+            System.Collections.ArrayList EntriesToRemove = new System.Collections.ArrayList();
 
             // Variable to store the tobe removed items in Box
             System.Collections.ArrayList RemovedItems = new System.Collections.ArrayList();
@@ -1173,14 +1173,14 @@ namespace ConfigurationToolForBizTalk
                                         (fileMap, System.Configuration.ConfigurationUserLevel.None);
 
             System.Configuration.AppSettingsSection configApp =
-                                                (System.Configuration.AppSettingsSection)config.AppSettings;
+                                                config.AppSettings;
 
             // Get the key 'TerminateMessages_SendPort' in the Configfile
-            string CurrentRcvLoc = config.AppSettings.Settings
+            string CurrentSendPorts = config.AppSettings.Settings
                                                 ["TerminateMessages_SendPort"].Value;
             // The key must exist before .Value is read.
             System.Collections.ArrayList tobeArrayList = new System.Collections.ArrayList();
-            tobeArrayList.AddRange(CurrentRcvLoc.Split(','));
+            tobeArrayList.AddRange(CurrentSendPorts.Split(','));
 
             foreach (string str in tobeArrayList)
             {
@@ -1189,17 +1189,17 @@ namespace ConfigurationToolForBizTalk
                     // Empty pieces are collected only while items are selected.
                     if (str == "" || str == null)
                     {
-                        GetSelectedItem.Add(str);
+                        EntriesToRemove.Add(str);
                     }
 
                     if (str == item.ToString())
                     {
-                        GetSelectedItem.Add(str);
+                        EntriesToRemove.Add(str);
                     }
                 }
             }
 
-            foreach (object item in GetSelectedItem)
+            foreach (object item in EntriesToRemove)
             {
                 tobeArrayList.Remove(item);
             }
@@ -1264,12 +1264,12 @@ namespace ConfigurationToolForBizTalk
             fileMap.ExeConfigFilename = biztalkconfigFile;
 
             // Get the Configuration from this ExeconfigurationFileMap Object
-            System.Configuration.Configuration configManager =
+            System.Configuration.Configuration config =
                 System.Configuration.ConfigurationManager.OpenMappedExeConfiguration
                     (fileMap, System.Configuration.ConfigurationUserLevel.None);
 
             System.Configuration.AppSettingsSection configApp =
-                                        (System.Configuration.AppSettingsSection)configManager.AppSettings;
+                                        config.AppSettings;
 
             if (!string.IsNullOrEmpty(textBox3.Text))
             {
@@ -1277,7 +1277,7 @@ namespace ConfigurationToolForBizTalk
             }
 
             // Save the changes to the external config file
-            configManager.Save(System.Configuration.ConfigurationSaveMode.Modified);
+            config.Save(System.Configuration.ConfigurationSaveMode.Modified);
 
             // Clear 'listofErrDes' Box before getting the current config
             listofErrDes.Items.Clear();
@@ -1285,7 +1285,7 @@ namespace ConfigurationToolForBizTalk
             int i = 0;
 
             // If nothing was added and the key is absent, this read throws.
-            string newKeyValueDescr = configManager.AppSettings.Settings["TerminateMessages_ErrorDescription"].Value;
+            string newKeyValueDescr = config.AppSettings.Settings["TerminateMessages_ErrorDescription"].Value;
 
             string[] x = newKeyValueDescr.Split(',');
 

@@ -232,16 +232,16 @@ namespace ConfigurationToolForBizTalk
             // so both must return the same number of host instances. A larger second result would
             // overrun the array, and a smaller one would leave null entries in it.
             int count = searcher.Get().Count;
-            string[] arrSubscriptionInstances = new string[count];
-            foreach (ManagementObject oSubscriptionInstance in searcher.Get())
+            string[] arrHostNames = new string[count];
+            foreach (ManagementObject oHostInstance in searcher.Get())
             {
-                arrSubscriptionInstances[i] = oSubscriptionInstance["HostName"].ToString();
+                arrHostNames[i] = oHostInstance["HostName"].ToString();
                 i++;
             }
-            hostList.Items.AddRange(arrSubscriptionInstances);
+            hostList.Items.AddRange(arrHostNames);
             // The same array fills both host lists, so the two always show the same host instances
             // in the same order.
-            restartHost.Items.AddRange(arrSubscriptionInstances);
+            restartHost.Items.AddRange(arrHostNames);
 
             // Clearing the Ignore list, before actually adding the previously deserialized ignore list
             IgnoreListFromConfig.Items.Clear();
@@ -297,9 +297,9 @@ namespace ConfigurationToolForBizTalk
                 // second enumeration.
                 int Count = search.Get().Count;
                 string[] arr = new string[Count];
-                foreach (ManagementObject OSubscription in search.Get())
+                foreach (ManagementObject OSendPort in search.Get())
                 {
-                    arr[i2] = OSubscription["Name"].ToString();
+                    arr[i2] = OSendPort["Name"].ToString();
                     i2++;
                 }
                 sndPortList.Items.AddRange(arr);
@@ -351,9 +351,9 @@ namespace ConfigurationToolForBizTalk
                 ManagementObjectSearcher search_rc = new ManagementObjectSearcher(ConfigurationManager.AppSettings["BizTalkServer"].ToString(), "Select * from MSBTS_ReceiveLocation", option_rc);
                 int Count_rc = search_rc.Get().Count;
                 string[] arr_rc = new string[Count_rc];
-                foreach (ManagementObject OSubscription in search_rc.Get())
+                foreach (ManagementObject OReceiveLocation in search_rc.Get())
                 {
-                    arr_rc[i4] = OSubscription["Name"].ToString();
+                    arr_rc[i4] = OReceiveLocation["Name"].ToString();
                     i4++;
                 }
                 rcvLocList.Items.AddRange(arr_rc);
@@ -400,19 +400,19 @@ namespace ConfigurationToolForBizTalk
                 ManagementObjectSearcher search_Or = new ManagementObjectSearcher(ConfigurationManager.AppSettings["BizTalkServer"].ToString(), "Select * from MSBTS_Orchestration", option_Or);
                 int Count_Or = search_Or.Get().Count;
                 string[] arr_Or = new string[Count_Or];
-                // arrRem holds each orchestration's assembly name at the same index as its name,
-                // so the two arrays must be filled together.
-                string[] arrRem = new string[Count_Or];
-                foreach (ManagementObject OSubscription in search_Or.Get())
+                // arrAssemblyName holds each orchestration's assembly name at the same index as its
+                // name, so the two arrays must be filled together.
+                string[] arrAssemblyName = new string[Count_Or];
+                foreach (ManagementObject OOrchestration in search_Or.Get())
                 {
-                    arr_Or[i6] = OSubscription["Name"].ToString();
-                    arrRem[i6] = OSubscription["AssemblyName"].ToString();
+                    arr_Or[i6] = OOrchestration["Name"].ToString();
+                    arrAssemblyName[i6] = OOrchestration["AssemblyName"].ToString();
                     // Display names are built by cutting the assembly name out of the full
                     // orchestration name and then deleting every remaining dot. For example, Name
                     // "Proj.Orchs.Main" with AssemblyName "Proj.Orchs" gives ".Main" and then
                     // "Main". Dots inside the rest of the name also go, so "Proj.Orchs.Sub.Main"
                     // gives "SubMain".
-                    arr_Or[i6] = arr_Or[i6].Replace(arrRem[i6], "");
+                    arr_Or[i6] = arr_Or[i6].Replace(arrAssemblyName[i6], "");
                     // Because every dot is removed, names saved to the config file must match this
                     // dot-free form to line up with the entries in the list.
                     arr_Or[i6] = arr_Or[i6].Replace(".", "");
@@ -463,14 +463,14 @@ namespace ConfigurationToolForBizTalk
                 ManagementObjectSearcher search_Or1 = new ManagementObjectSearcher(ConfigurationManager.AppSettings["BizTalkServer"].ToString(), "Select * from MSBTS_Orchestration", option_Or1);
                 int Count_Or1 = search_Or1.Get().Count;
                 string[] arrTer_Or = new string[Count_Or1];
-                string[] arrRemTer_Or = new string[Count_Or1];
-                foreach (ManagementObject OSubscription in search_Or1.Get())
+                string[] arrAssemblyNameTer_Or = new string[Count_Or1];
+                foreach (ManagementObject OOrchestration in search_Or1.Get())
                 {
-                    arrTer_Or[i8] = OSubscription["Name"].ToString();
-                    arrRemTer_Or[i8] = OSubscription["AssemblyName"].ToString();
+                    arrTer_Or[i8] = OOrchestration["Name"].ToString();
+                    arrAssemblyNameTer_Or[i8] = OOrchestration["AssemblyName"].ToString();
                     // This repeats the same name shortening as the resume list, so the terminate
                     // list shows identical display names.
-                    arrTer_Or[i8] = arrTer_Or[i8].Replace(arrRemTer_Or[i8], "");
+                    arrTer_Or[i8] = arrTer_Or[i8].Replace(arrAssemblyNameTer_Or[i8], "");
                     arrTer_Or[i8] = arrTer_Or[i8].Replace(".", "");
                     i8++;
                 }
@@ -642,47 +642,39 @@ namespace ConfigurationToolForBizTalk
                 // so text from an earlier visit stays. A missing key throws on Value.
                 if (exeConfig.AppSettings.Settings["SMTPServer"].Value.Length > 0)
                 {
-                    string tempValue = exeConfig.AppSettings.Settings["SMTPServer"].Value;
-                    smtp.Text = tempValue;
+                    smtp.Text = exeConfig.AppSettings.Settings["SMTPServer"].Value;
                 }
                 if (exeConfig.AppSettings.Settings["PortNumber"].Value.Length > 0)
                 {
-                    string tempValue = exeConfig.AppSettings.Settings["PortNumber"].Value;
-                    this.port.Text = tempValue;
+                    this.port.Text = exeConfig.AppSettings.Settings["PortNumber"].Value;
                 }
                 if (exeConfig.AppSettings.Settings["FromAddress"].Value.Length > 0)
                 {
-                    string tempValue = exeConfig.AppSettings.Settings["FromAddress"].Value;
-                    this.frm.Text = tempValue;
+                    this.frm.Text = exeConfig.AppSettings.Settings["FromAddress"].Value;
                 }
                 // The password is decrypted from the config file and placed into the text box.
                 if (exeConfig.AppSettings.Settings["PassWord"].Value.Length > 0)
                 {
-                    string tempValue = exeConfig.AppSettings.Settings["PassWord"].Value;
-                    this.password.Text = UnprotectPassword(tempValue);
+                    this.password.Text = UnprotectPassword(exeConfig.AppSettings.Settings["PassWord"].Value);
                 }
                
                 if (exeConfig.AppSettings.Settings["ToAddress"].Value.Length > 0)
                 {
-                    string tempValue = exeConfig.AppSettings.Settings["ToAddress"].Value;
-                    this.to.Text = tempValue;
+                    this.to.Text = exeConfig.AppSettings.Settings["ToAddress"].Value;
                 }
                 if (exeConfig.AppSettings.Settings["CCAddress"].Value.Length > 0)
                 {
-                    string tempValue = exeConfig.AppSettings.Settings["CCAddress"].Value;
-                    this.cc.Text = tempValue;
+                    this.cc.Text = exeConfig.AppSettings.Settings["CCAddress"].Value;
                 }
                 if (exeConfig.AppSettings.Settings["Subject"].Value.Length > 0)
                 {
-                    string tempValue = exeConfig.AppSettings.Settings["Subject"].Value;
-                    this.subj.Text = tempValue;
+                    this.subj.Text = exeConfig.AppSettings.Settings["Subject"].Value;
                 }
                 // Setting Text on the combo box shows the stored value even if it is not one of
                 // the combo box's items.
                 if (exeConfig.AppSettings.Settings["FullReport"].Value.Length > 0)
                 {
-                    string tempValue = exeConfig.AppSettings.Settings["FullReport"].Value;
-                    this.fullreport.Text = tempValue;
+                    this.fullreport.Text = exeConfig.AppSettings.Settings["FullReport"].Value;
                 }
             }
         }

@@ -44,8 +44,8 @@ namespace BizTool
                     ResumeSvcInstByOrchestrationErrDescName(errDesc);
             }
 
-            string[] s = ConfigurationManager.AppSettings["ResumableMessages_SendPort"].Split(',');
-            foreach (string sendPortName in s)
+            string[] strSendPort = ConfigurationManager.AppSettings["ResumableMessages_SendPort"].Split(',');
+            foreach (string sendPortName in strSendPort)
             {
                 if (sendPortName.Length > 0)
                     ResumeSvcInstBySendPortName(sendPortName);
@@ -261,15 +261,14 @@ namespace BizTool
 
 
         /// <summary>
-        /// Despite the parameter name, the value is matched exactly against send port names.
-        /// Instances are then found by ServiceName equal to the port name, with no ServiceClass
-        /// filter.
+        /// The value is matched exactly against send port names. Instances are then found by
+        /// ServiceName equal to the port name, with no ServiceClass filter.
         /// </summary>
-        public static void ResumeSvcInstBySendPortName(string strOutboundURL)
+        public static void ResumeSvcInstBySendPortName(string strSendPortName)
         {
             try
             {
-                string strSendPortQuery = string.Format("SELECT * FROM MSBTS_SendPort WHERE Name = \"{0}\"", EscapeWql(strOutboundURL));
+                string strSendPortQuery = string.Format("SELECT * FROM MSBTS_SendPort WHERE Name = \"{0}\"", EscapeWql(strSendPortName));
 
                 ManagementObjectSearcher searcher = new ManagementObjectSearcher(new ManagementScope(ConfigurationManager.AppSettings["BizTalkServer"].ToString()), new WqlObjectQuery(strSendPortQuery));
 
@@ -326,11 +325,11 @@ namespace BizTool
                     }
                     if (!foundServiceInstance)
                         System.Console.WriteLine(string.Format("There is no suspended (resumable) service instance associating with outbound URL '{0}'.",
-                                strOutboundURL));
+                                strSendPortName));
                 }
                 else
                 {
-                    System.Console.WriteLine(string.Format("There is no send port associating with outbound URL '{0}'.", strOutboundURL));
+                    System.Console.WriteLine(string.Format("There is no send port associating with outbound URL '{0}'.", strSendPortName));
                 }
             }
             catch (System.Exception ex)
@@ -467,11 +466,11 @@ namespace BizTool
 
 
 
-        public static void TerminateSvcInstBySendPortName(string strOutboundURL)
+        public static void TerminateSvcInstBySendPortName(string strSendPortName)
         {
             try
             {
-                string strSendPortQuery = string.Format("SELECT * FROM MSBTS_SendPort WHERE Name = \"{0}\"", EscapeWql(strOutboundURL));
+                string strSendPortQuery = string.Format("SELECT * FROM MSBTS_SendPort WHERE Name = \"{0}\"", EscapeWql(strSendPortName));
 
                 ManagementObjectSearcher searcher = new ManagementObjectSearcher(new ManagementScope(ConfigurationManager.AppSettings["BizTalkServer"].ToString()), new WqlObjectQuery(strSendPortQuery));
 
@@ -528,11 +527,11 @@ namespace BizTool
                     }
                     if (!foundServiceInstance)
                         System.Console.WriteLine(string.Format("There is no service instance associating with outbound URL '{0}'.",
-                                strOutboundURL));
+                                strSendPortName));
                 }
                 else
                 {
-                    System.Console.WriteLine(string.Format("There is no send port associating with outbound URL '{0}'.", strOutboundURL));
+                    System.Console.WriteLine(string.Format("There is no send port associating with outbound URL '{0}'.", strSendPortName));
                 }
             }
             catch (System.Exception ex)
@@ -554,8 +553,8 @@ namespace BizTool
                 bool Condition = true;
                 EnumerationOptions Options = new EnumerationOptions();
                 Options.ReturnImmediately = false;
-                ManagementObjectSearcher GetHostInstances = new ManagementObjectSearcher(ConfigurationManager.AppSettings["BizTalkServer"].ToString(), "Select * from MSBTS_HostInstance where HostType=1", Options);
-                foreach (ManagementObject HostInstance in GetHostInstances.Get())
+                ManagementObjectSearcher HostInstanceSearcher = new ManagementObjectSearcher(ConfigurationManager.AppSettings["BizTalkServer"].ToString(), "Select * from MSBTS_HostInstance where HostType=1", Options);
+                foreach (ManagementObject HostInstance in HostInstanceSearcher.Get())
                 {
                     // Condition is reset on every pass, and break leaves it false on a match.
                     // After the loop it is true only when no ignore entry equals the host name. An
@@ -598,8 +597,8 @@ namespace BizTool
             bool Condition = true;
             EnumerationOptions Options = new EnumerationOptions();
             Options.ReturnImmediately = false;
-            ManagementObjectSearcher GetSendPorts = new ManagementObjectSearcher(ConfigurationManager.AppSettings["BizTalkServer"].ToString(), "Select * from MSBTS_SendPort", Options);
-            foreach (ManagementObject SendPort in GetSendPorts.Get())
+            ManagementObjectSearcher SendPortSearcher = new ManagementObjectSearcher(ConfigurationManager.AppSettings["BizTalkServer"].ToString(), "Select * from MSBTS_SendPort", Options);
+            foreach (ManagementObject SendPort in SendPortSearcher.Get())
             {
                 foreach (string SPort in data)
                 {
@@ -738,7 +737,7 @@ namespace BizTool
         {
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("<html><head><style>#header {background-color:#228B22;color:white;text-indent:100px;padding:0.0005px;width:900px;}table, th, td {border: 1px solid black;border-collapse: collapse;}th, td {padding: 5px;text-align: left;}#footer { background-color:black;color:white;clear:both;text-align:center;padding:5px;width:900px;</style></head><body><img src=\"http://www.effective-data.com/sites/default/files/styles/software_landing_logo_300/public/app_logo_biztalk_01.png?itok=CWrfBC1b\" alt=\"some_text\" style=\"float:left;width:200px;height:110px;\"><div id=\"header\"><h2>BizTalk Automation Tool Report</h2><h4><p style=\"text-align:right\">Server Name :-");
-            sb.AppendLine(Environment.MachineName.ToString());
+            sb.AppendLine(Environment.MachineName);
             sb.AppendLine("</p><p style=\"text-align:right\">Date :- ");
             sb.AppendLine(DateTime.Now.ToString());
             sb.AppendLine("</p></h4></div><h3 style=\"color:#B22222\">Please find the status of BizTalk Artifacts Below :-</h3><table style=\"width:250px;align:right;\"><tr><th>CPU Utilization</th>");
@@ -937,18 +936,18 @@ namespace BizTool
                 int StartedSendPortsCount = StartedSendPorts.Get().Count;
                 // These are the bare names from SendPortStatus. Ports started in this run already
                 // have a Stopped to Started row, so they are left out of the started list.
-                ArrayList UnCond = new ArrayList();
+                ArrayList StartedThisRun = new ArrayList();
 
                 //Condition Check
                 foreach (string data in SendPortStatus)
                 {
-                    UnCond.Add(data.Split(',')[0]);
+                    StartedThisRun.Add(data.Split(',')[0]);
                 }
                 if (StartedSendPortsCount > 0)
                 {
                     foreach (ManagementObject SendPort in StartedSendPorts.Get())
                     {
-                        if (!UnCond.Contains(SendPort["Name"].ToString()))
+                        if (!StartedThisRun.Contains(SendPort["Name"].ToString()))
                         {
                             sb.AppendLine("<tr><td style=\"width:50px\">");
                             sb.AppendLine(SSPortsCount.ToString());
@@ -1048,18 +1047,18 @@ namespace BizTool
                 ManagementObjectSearcher StartedOrchestrations = new ManagementObjectSearcher(ConfigurationManager.AppSettings["BizTalkServer"].ToString(), "Select * from MSBTS_Orchestration where OrchestrationStatus = '4'", Options);
                 int SOrchestrationsCount = OrchestrationCnt;
                 int StartedOrchestrationsCount = StartedOrchestrations.Get().Count;
-                ArrayList UnCond = new ArrayList();
+                ArrayList StartedThisRun = new ArrayList();
 
                 //Condition Check
                 foreach (string data in OrchestrationStatus)
                 {
-                    UnCond.Add(data.Split(',')[0]);
+                    StartedThisRun.Add(data.Split(',')[0]);
                 }
                 if (StartedOrchestrationsCount > 0)
                 {
                     foreach (ManagementObject Orch in StartedOrchestrations.Get())
                     {
-                        if (!UnCond.Contains(Orch["Name"].ToString()))
+                        if (!StartedThisRun.Contains(Orch["Name"].ToString()))
                         {
                             sb.AppendLine("<tr><td style=\"width:50px\">");
                             sb.AppendLine(SOrchestrationsCount.ToString());
@@ -1159,60 +1158,57 @@ namespace BizTool
 
 
 
-            // Status 4 matches Suspended_Resumable. The failed message sections use raw numbers,
-            // so they must stay in step with the ServiceState enum.
-            string strQuery1 = string.Format("SELECT * FROM MSBTS_ServiceInstance " +
-                                            "where ServiceStatus = 4");
+            string strResumableQuery = string.Format("SELECT * FROM MSBTS_ServiceInstance " +
+                                            "where ServiceStatus = {0}", (uint)ServiceState.Suspended_Resumable);
 
-            ManagementObjectSearcher searcher1 = new ManagementObjectSearcher(new ManagementScope(ConfigurationManager.AppSettings["BizTalkServer"].ToString()), new WqlObjectQuery(strQuery1));
-            int count1 = searcher1.Get().Count;
+            ManagementObjectSearcher resumableSearcher = new ManagementObjectSearcher(new ManagementScope(ConfigurationManager.AppSettings["BizTalkServer"].ToString()), new WqlObjectQuery(strResumableQuery));
+            int resumableCount = resumableSearcher.Get().Count;
 
             // Row numbers start at 1 and increase only for rows actually written, so rows skipped
             // as duplicates leave no gaps.
-            int FailedCount1 = 1;
-            if (count1 > 0)
+            int ResumableFailedCount = 1;
+            if (resumableCount > 0)
             {
                 sb.AppendLine("</table><h3 style=\"color:#B22222\">Please find below the list of Resumable Failed Messages</h3><table style=\"width:900px\"><tr><th>S.No</th><th>ServiceName</th><th>Error Description</th><th>Count</th></tr>");
             }
-            foreach (ManagementObject Result1 in searcher1.Get())
+            foreach (ManagementObject ResumableResult in resumableSearcher.Get())
             {
                 // An instance with no error description gets the same placeholder text as in the
                 // non resumable table below.
-                string strValue1 = Convert.ToString(Result1["ErrorDescription"] ?? "Cannot Retrieve Error Description. Please check the admin Console for details.");
-                if (StoreData(Result1["ServiceName"].ToString(), strValue1))
+                string strResumableValue = Convert.ToString(ResumableResult["ErrorDescription"] ?? "Cannot Retrieve Error Description. Please check the admin Console for details.");
+                if (StoreData(ResumableResult["ServiceName"].ToString(), strResumableValue))
                 {
                     sb.AppendLine("<tr><td style=\"width:30px\">");
-                    sb.AppendLine(FailedCount1.ToString());
+                    sb.AppendLine(ResumableFailedCount.ToString());
                     sb.AppendLine("</td><td style=\"width:200px\">");
-                    sb.AppendLine(Result1["ServiceName"].ToString());
+                    sb.AppendLine(ResumableResult["ServiceName"].ToString());
                     sb.AppendLine("</td><td style=\"width:600px\">");
-                    sb.AppendLine(strValue1);
+                    sb.AppendLine(strResumableValue);
                     sb.AppendLine("</td><td style=\"width:70px\">");
 
                     // Only the first line of the error text is used as the LIKE pattern, trimmed.
                     // Full descriptions can be multi line, and a line break inside the pattern
                     // would stop the group count from matching its own instances. Example:
                     // "Timeout\n   at X" becomes the pattern "%Timeout%".
-                    string StrError = strValue1;
                     string FinalStrError;
-                    if (StrError.IndexOf("\n") != -1)
-                        FinalStrError = StrError.Substring(0, StrError.IndexOf("\n")).Trim();
+                    if (strResumableValue.IndexOf("\n") != -1)
+                        FinalStrError = strResumableValue.Substring(0, strResumableValue.IndexOf("\n")).Trim();
                     else
-                        FinalStrError = StrError.Trim();
+                        FinalStrError = strResumableValue.Trim();
 
                     try
                     {
                         // This counts every instance of the service whose error contains the first
                         // line, whatever its status. So the count can include instances from the
                         // other failure table.
-                        string strQuery11 = string.Format("SELECT * FROM MSBTS_ServiceInstance " +
-                        "where ServiceName = \"{0}\" AND ErrorDescription LIKE '%{1}%'", EscapeWql(Result1["ServiceName"]), EscapeWql(FinalStrError));
-                        ManagementObjectSearcher Searcher11 = new ManagementObjectSearcher(new ManagementScope(ConfigurationManager.AppSettings["BizTalkServer"].ToString()), new WqlObjectQuery(strQuery11));
-                        int count11 = Searcher11.Get().Count;
+                        string strCountQuery = string.Format("SELECT * FROM MSBTS_ServiceInstance " +
+                        "where ServiceName = \"{0}\" AND ErrorDescription LIKE '%{1}%'", EscapeWql(ResumableResult["ServiceName"]), EscapeWql(FinalStrError));
+                        ManagementObjectSearcher CountSearcher = new ManagementObjectSearcher(new ManagementScope(ConfigurationManager.AppSettings["BizTalkServer"].ToString()), new WqlObjectQuery(strCountQuery));
+                        int errorCount = CountSearcher.Get().Count;
 
-                        sb.AppendLine(count11.ToString());
+                        sb.AppendLine(errorCount.ToString());
                         sb.AppendLine("</td></tr>");
-                        FailedCount1++;
+                        ResumableFailedCount++;
                     }
 
 
@@ -1220,7 +1216,7 @@ namespace BizTool
                     {
                         sb.AppendLine("UnKnown");
                         sb.AppendLine("</td></tr>");
-                        FailedCount1++;
+                        ResumableFailedCount++;
                     }
                 }
             }
@@ -1229,9 +1225,8 @@ namespace BizTool
             StoreServiceName.Clear();
             StoreErrorDescription.Clear();
 
-            // Status 32 matches Suspended_NotResumable in the ServiceState enum.
             string strQuery = string.Format("SELECT * FROM MSBTS_ServiceInstance " +
-                                             "where ServiceStatus = 32");
+                                             "where ServiceStatus = {0}", (uint)ServiceState.Suspended_NotResumable);
 
             ManagementObjectSearcher searcher = new ManagementObjectSearcher(new ManagementScope(ConfigurationManager.AppSettings["BizTalkServer"].ToString()), new WqlObjectQuery(strQuery));
             int count = searcher.Get().Count;
@@ -1265,23 +1260,22 @@ namespace BizTool
                     sb.AppendLine(strValue);
                     sb.AppendLine("</td><td style=\"width:70px\">");
 
-                    string StrError = strValue;
                     string FinalStrError;
-                    if (StrError.IndexOf("\n") != -1)
-                        FinalStrError = StrError.Substring(0, StrError.IndexOf("\n")).Trim();
+                    if (strValue.IndexOf("\n") != -1)
+                        FinalStrError = strValue.Substring(0, strValue.IndexOf("\n")).Trim();
                     else
-                        FinalStrError = StrError.Trim();
+                        FinalStrError = strValue.Trim();
 
                     // The count cell is already open when this runs. The catch closes the row with
                     // "UnKnown" so the table markup stays balanced if the count query throws.
                     try
                     {
-                        string strQuery11 = string.Format("SELECT * FROM MSBTS_ServiceInstance " +
+                        string strCountQuery = string.Format("SELECT * FROM MSBTS_ServiceInstance " +
                         "where ServiceName = \"{0}\" AND ErrorDescription LIKE '%{1}%'", EscapeWql(Result["ServiceName"]), EscapeWql(FinalStrError));
-                        ManagementObjectSearcher Searcher11 = new ManagementObjectSearcher(new ManagementScope(ConfigurationManager.AppSettings["BizTalkServer"].ToString()), new WqlObjectQuery(strQuery11));
-                        int count11 = Searcher11.Get().Count;
+                        ManagementObjectSearcher CountSearcher = new ManagementObjectSearcher(new ManagementScope(ConfigurationManager.AppSettings["BizTalkServer"].ToString()), new WqlObjectQuery(strCountQuery));
+                        int errorCount = CountSearcher.Get().Count;
 
-                        sb.AppendLine(count11.ToString());
+                        sb.AppendLine(errorCount.ToString());
                         sb.AppendLine("</td></tr>");
                         FailedCount++;
                     }
@@ -1298,10 +1292,8 @@ namespace BizTool
             }
 
             sb.AppendLine("</table><br /><div id=\"footer\">Copyright &copy; All Rights Reserved</div></body></html>");
-            string html = sb.ToString();
             // UTF-8 keeps every character of names and error text; the attachment names the charset.
-            byte[] reportData = Encoding.UTF8.GetBytes(html);
-            return reportData;
+            return Encoding.UTF8.GetBytes(sb.ToString());
         }
 
 
@@ -1477,9 +1469,7 @@ namespace BizTool
             // and removing it makes the second sample meaningless.
             System.Threading.Thread.Sleep(1000);
             // now matches task manager reading
-            float retVal = cpuCounter.NextValue();
-
-            return retVal;
+            return cpuCounter.NextValue();
         }
         #endregion
     }
